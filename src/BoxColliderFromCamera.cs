@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members and does nothing as shown.
+/// </summary>
+public class BoxColliderFromCamera {
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker type with no behaviour of its own.
+/// </summary>
+public class BuildingObject : SceneObject
+{
+
+}

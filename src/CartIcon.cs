@@ -1,0 +1,22 @@
+using UnityEngine;
+
+	/// <summary>
+	/// Opens the store scene.
+	/// </summary>
+	public class CartIcon : IconBase {
+
+		// Touches
+		// -------
+
+		public override bool OnSingleTap (Gesture g)
+		{
+			base.OnSingleTap (g);
+
+			SceneManager sm = SceneManager.Instance;
+			sm.PushSceneByName("Store");
+
+			return true;
+		}
+		// -------
+		// -------
+	}

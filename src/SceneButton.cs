@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class SceneButton : SceneObject
+{
+    public string SceneToPush;
+    /// <summary>
+    /// On a single tap, runs the base handling and then pushes the main menu scene.
+    /// </summary>
+    public override bool OnSingleTap(Gesture g)
+    {
+        base.OnSingleTap(g);
+		SceneManager sm = SceneManager.Instance;
+        sm.PushSceneByName("MainMenu", false);
+        return false;
+    }
+}

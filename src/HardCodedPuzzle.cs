@@ -176,6 +176,28 @@ public partial class HardCodedPuzzle {
         GetOffsetSizedVertices(tangramUnit, position, out verts, out _empty);
     }
 
+    /// <summary>
+    /// The vertices in world space, placed as GetUnityAssets' mesh is (y negated, scaled by the unit)
+    /// at the given position, and the rectangle that bounds them.
+    /// </summary>
+    public void GetOffsetSizedVertices(float tangramUnit, Vector2 position, out Vector2[] verts, out Rect bounds)
+    {
+        verts = new Vector2[Verticii.Length];
+        for (int i = 0; i < verts.Length; i++)
+        {
+            verts[i] = new Vector2(Verticii[i].x, Verticii[i].y * -1) * tangramUnit + position;
+        }
+
+        Vector2 min = verts[0];
+        Vector2 max = verts[0];
+        for (int i = 1; i < verts.Length; i++)
+        {
+            min = new Vector2(Mathf.Min(min.x, verts[i].x), Mathf.Min(min.y, verts[i].y));
+            max = new Vector2(Mathf.Max(max.x, verts[i].x), Mathf.Max(max.y, verts[i].y));
+        }
+        bounds = new Rect(min.x, min.y, max.x - min.x, max.y - min.y);
+    }
+
 
     public void GetUnityAssets(float tangramUnit, out Vector3[] vertices, out Vector2[] uvs, out int[] triList, out int[][] outlineTriLists)
     {

@@ -38,6 +38,14 @@ public class Magic
     public static string ShowBannersKey = "ShowBanners";
     public static string ShowRateMe = "ShowRateMe";
     public static string Rated = "Rated";
+    public static string TutorialLevel = "TutorialLevel";
+    public static string OceanLevel = "OceanLevel";
+    public static string AlphabetLevel = "AlphabetLevel";
+    public static string EgyptLevel = "EgyptLevel";
+    public static string FarmLevel = "FarmLevel";
+    public static string TimeAttackLevel = "TimeAttackLevel";
+    public static string BuildingsLevel = "BuildingsLevel";
+    public static string ConvexLevel = "ConvexLevel";
     public static Color PuzzleBackgroundColor = new Color(0,0,.25f,.5f);
     public static float InterstitialShowThreshold = 180;
     public static int ForceVideoThreshold = 3;

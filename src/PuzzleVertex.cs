@@ -36,6 +36,14 @@ public class PuzzleVertex {
     }
 
     /// <summary>
+    /// Shifts x alone by xMod.
+    /// </summary>
+    public PuzzleVertex(int sqrtTwoMultiplierX, int addToNumeratorX, int denominatorX, int sqrtTwoMultiplierY, int addToNumeratorY, int denominatorY, float xMod)
+        : this(sqrtTwoMultiplierX, addToNumeratorX, denominatorX, sqrtTwoMultiplierY, addToNumeratorY, denominatorY, xMod, 0f)
+    {
+    }
+
+    /// <summary>
     /// xMod and yMod are added after the division, so they are not scaled by the denominator.
     /// </summary>
     public PuzzleVertex(int sqrtTwoMultiplierX, int addToNumeratorX, int denominatorX, int sqrtTwoMultiplierY, int addToNumeratorY, int denominatorY, float xMod, float yMod)

@@ -284,7 +284,7 @@ public class SaveManager : MonoBehaviour
 			shouldSave = true;
 		}
 
-		if (ps.HintStates[(int)type] == Magic.HintState.NotPurchased)
+		if (ps.HintStates[(int)type] == Magic.HintState.Unpurchased)
 		{
 			if (!mCachedContainer.UnlimitedHints)
 				mCachedContainer.HintsUsed++;

@@ -86,8 +86,8 @@ public class TimeAttackButton : SceneObject {
 		
 		TimeAttackButton.mPushed = true;
 		
-		// Any unlocked button that is not gold starts the plain time attack mode.
-		PuzzleScene.PuzzleMode mode = mMode == TimeAttackButton.Mode.Gold ? PuzzleScene.PuzzleMode.TimeAttackGold : PuzzleScene.PuzzleMode.TimeAttack;
+		// Any unlocked button that is not gold starts the silver time attack mode.
+		PuzzleScene.PuzzleMode mode = mMode == TimeAttackButton.Mode.Gold ? PuzzleScene.PuzzleMode.Timed_Gold : PuzzleScene.PuzzleMode.Timed_Silver;
 
 		// The tan colour comes from the "TanColor" player preference as saved elsewhere.
 		PuzzleCreatorOptions.Instance.SetOptions(TimeAttackSorter.TheSorter.GetNextPuzzle(mode), PlayerPrefs.GetString("TanColor"), mode );		

@@ -1,0 +1,8 @@
+// Stand-in for ChartboostSDK.CBImpressionError (Chartboost plug-in): why an ad did not load.
+namespace ChartboostSDK
+{
+	public enum CBImpressionError
+	{
+		NoAdFound
+	}
+}

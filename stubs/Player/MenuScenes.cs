@@ -31,7 +31,7 @@ static partial class Scenes
 		root.SetActive(false);
 		root.layer = EngineLayer;
 
-		GameObject cameraObject = Obj("EngineCamera", root, 0, 0, -10);
+		GameObject cameraObject = Obj("EngineCamera", root, 0, 0, 0);
 		Camera camera = cameraObject.AddComponent<Camera>();
 		camera.cullingMask = 1 << EngineLayer | 1 << Magic.TAN_STAR_LAYER;
 		cameraObject.AddComponent<tk2dCamera>();
@@ -84,8 +84,8 @@ static partial class Scenes
 		Box(controllerObject, 1, 1);
 		RootMenuCameraController controller = controllerObject.AddComponent<RootMenuCameraController>();
 		controller.AttachedTo = camera;
-		controller.MinimumPosition = Obj("MinimumPosition", root, 0, 0, -10).transform;
-		controller.LockOntoTitleScreenPoint = Obj("LockOntoTitleScreenPoint", root, 9, 0, -10).transform;
+		controller.MinimumPosition = Obj("MinimumPosition", root, 0, 0, 0).transform;
+		controller.LockOntoTitleScreenPoint = Obj("LockOntoTitleScreenPoint", root, 9, 0, 0).transform;
 		scene.CameraController = controller;
 
 		LevelIconController[] icons = new LevelIconController[sPacks.Length];
@@ -110,7 +110,7 @@ static partial class Scenes
 		controller.mLevelIcons = icons;
 		controller.mFirstMenuItem = icons[0].transform;
 		controller.OceanLevelIcon = icons[1].transform;
-		controller.MaximumPosition = Obj("MaximumPosition", root, icons[icons.Length - 1].transform.position.x - 6.4f, 0, -10).transform;
+		controller.MaximumPosition = Obj("MaximumPosition", root, icons[icons.Length - 1].transform.position.x - 6.4f, 0, 0).transform;
 		GameObject arrow = Sprite("PointingArrow", icons[1].gameObject, 0, 2, -0.3f).gameObject;
 		arrow.AddComponent<PointingArrow>();
 		DisableGlowIf glow = icons[1].gameObject.AddComponent<DisableGlowIf>();

@@ -35,7 +35,8 @@ public class Player
 	public void Start()
 	{
 		Engine.LoadNow("MainMenu");
-		Frames(1);
+		// A second passes before the first input, as it would while the game starts.
+		Wait(1);
 	}
 
 	public bool Quit

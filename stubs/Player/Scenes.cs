@@ -1,5 +1,6 @@
 // Stand-in for the Unity scenes and prefabs: each scene that the scripts load is laid out here in
 // code, with the objects, components and wiring that the scripts look up (blank art).
+using System.Collections.Generic;
 using UnityEngine;
 
 static partial class Scenes
@@ -8,7 +9,21 @@ static partial class Scenes
 	{
 		Engine.RegisterScene("EngineManagers", EngineManagers);
 		Engine.RegisterScene("MainMenu", MainMenu);
+		RegisterPuzzleScenes();
+		RegisterTutorial();
+		RegisterPacks();
+		RegisterHint();
+		RegisterTimeAttack();
+		RegisterStore();
 	}
+
+	// Each group of scenes registers its builders in its own file.
+	static partial void RegisterPuzzleScenes();
+	static partial void RegisterTutorial();
+	static partial void RegisterPacks();
+	static partial void RegisterHint();
+	static partial void RegisterTimeAttack();
+	static partial void RegisterStore();
 
 	/// <summary>
 	/// An inactive root named name + "Root" holding the scene class, with its camera under it; the
@@ -20,7 +35,7 @@ static partial class Scenes
 		root.SetActive(false);
 		root.layer = layers[0];
 		root.AddComponent<T>();
-		GameObject cameraObject = Obj(name + "Camera", root, 0, 0, -10);
+		GameObject cameraObject = Obj(name + "Camera", root, 0, 0, 0);
 		Camera unityCamera = cameraObject.AddComponent<Camera>();
 		unityCamera.cullingMask = 0;
 		foreach (int layer in layers)
@@ -70,5 +85,23 @@ static partial class Scenes
 		GameObject go = Obj(name, parent, x, y);
 		Box(go, width, height);
 		return go.AddComponent<T>();
+	}
+
+	/// <summary>
+	/// A TanSkinManager with a sprite collection for every skin on the menu's skin bar, each holding
+	/// the tan sprites that TanPiece and TanBase ask for.
+	/// </summary>
+	static TanSkinManager AddSkinManager(GameObject go)
+	{
+		TanSkinManager manager = go.AddComponent<TanSkinManager>();
+		manager.SkinSpriteCollection = new List<tk2dSpriteCollectionData>();
+		foreach (string skin in sSkins)
+		{
+			manager.SkinSpriteCollection.Add(tk2dSpriteCollectionData.Create(skin,
+				"LargeTriangle", "MediumTriangle", "SmallTriangle", "Square", "Parallelogram",
+				"InactiveLargeTriangle", "InactiveMediumTriangle", "InactiveSmallTriangle", "InactiveSquare", "InactiveParallelogram",
+				"LargeTriangleOne", "LargeTriangleTwo", "SmallTriangleOne", "SmallTriangleTwo"));
+		}
+		return manager;
 	}
 }

@@ -14,8 +14,8 @@ public class PolygonIntersector
     private const double MID = GAMUT/2.0f;
     private class Point
     {
-        public float x;
-        public float y;
+        public int x;
+        public int y;
     }
     private class Box
     {

@@ -78,8 +78,9 @@ public class Player
 
 	public void DoubleTap(float x, float y)
 	{
+		// The frame after a tap ends, the input manager lets go of it and takes no new touch.
 		Frames(1, new Vector2(x, y));
-		Frames(1);
+		Frames(2);
 		Frames(1, new Vector2(x, y));
 		Frames(1);
 		Wait(0.6f);

@@ -138,6 +138,8 @@ static partial class Scenes
 		controller.CartIcon = Button<CartIcon>("CartIcon", root, 11.8f, 6.5f).gameObject;
 		NoAdsButton noAds = Button<NoAdsButton>("NoAdsButton", root, 11.8f, 5.3f);
 		noAds.NoAdsText = Text("NoAdsText", noAds.gameObject, 0, -0.6f);
+		// NoAdsButton only hides itself; the purchase is the StoreButton in front of it.
+		Button<StoreButton>("StoreButton", noAds.gameObject, 0, 0).transform.localPosition = new Vector3(0, 0, -0.1f);
 		scene.NoAdsButton = noAds.gameObject;
 
 		GameObject rate = Obj("RatePopUp", root, 6.4f, 3.6f, -3);

@@ -93,7 +93,9 @@ public class Player
 			float t = (float)i / frames;
 			Frames(1, new Vector2(x1 + (x2 - x1) * t, y1 + (y2 - y1) * t));
 		}
-		Frames(1);
+		// The gesture ends in the first frame without a finger; the frame after, the input manager
+		// lets go of it and takes no new touch.
+		Frames(2);
 	}
 
 	/// <summary>
@@ -109,7 +111,8 @@ public class Player
 			float r = degrees * Mathf.PI / 180f * i / frames;
 			Frames(1, mid + Rotated(a, r), mid + Rotated(b, r));
 		}
-		Frames(1);
+		// As for Drag.
+		Frames(2);
 	}
 
 	private static Vector2 Rotated(Vector2 v, float radians)

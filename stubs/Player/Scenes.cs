@@ -46,6 +46,17 @@ static partial class Scenes
 		return root;
 	}
 
+	/// <summary>
+	/// An inactive holder for a scene's prefabs: nothing runs on them, but their clones (active,
+	/// without a parent) do, as clones of Unity's prefab assets would.
+	/// </summary>
+	static GameObject Prefabs(GameObject root)
+	{
+		GameObject prefabs = Obj("Prefabs", root, 0, 0);
+		prefabs.SetActive(false);
+		return prefabs;
+	}
+
 	static GameObject Obj(string name, GameObject parent, float x, float y, float z = 0)
 	{
 		GameObject go = new GameObject(name);

@@ -17,6 +17,8 @@ namespace UnityEngine
 		private Vector2 mMovePosition;
 		private bool mHasMoveRotation;
 		private float mMoveRotation;
+		private bool mHasRotation;
+		private float mRotation;
 
 		// World x,y of the transform; setting keeps z.
 		public Vector2 position
@@ -25,11 +27,16 @@ namespace UnityEngine
 			set { SetPosition(value); }
 		}
 
-		// World z angle of the transform in degrees.
+		// World z angle in degrees. As in Unity, a body turned by this reaches its transform at the
+		// next physics step.
 		public float rotation
 		{
-			get { return transform.eulerAngles.z; }
-			set { SetRotation(value); }
+			get { return mHasRotation ? mRotation : transform.eulerAngles.z; }
+			set
+			{
+				mHasRotation = true;
+				mRotation = value;
+			}
 		}
 
 		public Vector2 velocity
@@ -142,6 +149,11 @@ namespace UnityEngine
 				SetPosition(position + mVelocity * dt);
 			}
 
+			if (mHasRotation)
+			{
+				mHasRotation = false;
+				SetRotation(mRotation);
+			}
 			if (mHasMoveRotation)
 			{
 				mHasMoveRotation = false;

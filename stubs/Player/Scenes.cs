@@ -12,6 +12,7 @@ static partial class Scenes
 		RegisterPuzzleScenes();
 		RegisterTutorial();
 		RegisterPacks();
+		RegisterBuildingPacks();
 		RegisterHint();
 		RegisterTimeAttack();
 		RegisterStore();
@@ -21,6 +22,7 @@ static partial class Scenes
 	static partial void RegisterPuzzleScenes();
 	static partial void RegisterTutorial();
 	static partial void RegisterPacks();
+	static partial void RegisterBuildingPacks();
 	static partial void RegisterHint();
 	static partial void RegisterTimeAttack();
 	static partial void RegisterStore();

@@ -54,4 +54,19 @@ public class AchievementTests : GameTest
 		Assert.Equal(new[] { "ACHIEVEMENT_ID_OCEAN" }, Reported());
 		Assert.Equal("LEADERBOARD_ID_PLACEHOLDER", Social.ReportedScores[Social.ReportedScores.Count - 1].Board);
 	}
+
+	[Fact]
+	public void SolvingAPuzzleReportsTheStarCountItReaches()
+	{
+		StartWith(4);
+		OpenOcean();
+		OpenBoat(false);
+		Player.Tap(640, 360);
+		Player.Wait(3);
+		new TanSolver(Player).Solve();
+		Player.Wait(2);
+
+		Assert.Equal(5, SaveManager.TheSave.GetStarCount());
+		Assert.Equal(new[] { "ACHIEVEMENT_ID_YELLOW" }, Reported());
+	}
 }

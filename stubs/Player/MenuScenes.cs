@@ -117,9 +117,10 @@ static partial class Scenes
 		glow.Glow = Sprite("Glow", icons[1].gameObject, 0, 0, 0.1f).gameObject;
 		glow.GlowAt = 1;
 
-		// The time-attack icon moves into the modes' place while the modes are locked.
+		// The time-attack icon moves into the modes' place while the modes are locked. TimeAttackMode
+		// stays active beside them, so its Start gives TimeAttackSorter the puzzle map even then.
 		GameObject modes = Obj("TimeAttackModeIcons", root, icons[icons.Length - 1].transform.position.x - 4, 3.6f);
-		TimeAttackMode mode = modes.AddComponent<TimeAttackMode>();
+		TimeAttackMode mode = Obj("TimeAttackMode", root, 0, 0).AddComponent<TimeAttackMode>();
 		mode.SilverButton = ModeButton("SilverButton", modes, -1);
 		mode.GoldButton = ModeButton("GoldButton", modes, 1);
 		mode.Score = Text("Score", modes, 0, -2.2f, "00000");

@@ -14,13 +14,14 @@ public class AchievementTests : GameTest
 		return ids;
 	}
 
-	void StartWithStars(int stars)
+	void StartWithStars(int stars, PuzzleScene.PuzzleMode medal = PuzzleScene.PuzzleMode.Normal)
 	{
 		Start();
 		for (int i = 0; i < stars; i++)
 		{
 			SaveManager.TheSave.SetPuzzleComplete(Magic.OceanPuzzles[i].Key, 30);
 		}
+		SaveManager.TheSave.SetTimeAttackComplete(medal, Magic.OceanPuzzles[0].Key);
 		Player.Frames(2);
 		Start();
 	}
@@ -42,6 +43,16 @@ public class AchievementTests : GameTest
 		Assert.Equal(new[] { "ACHIEVEMENT_ID_OCEAN", "ACHIEVEMENT_ID_YELLOW" }, Reported());
 		Assert.Equal(scores + 1, Social.ReportedScores.Count);
 		Assert.Equal(1, PlayerPrefs.GetInt("GPGS"));
+	}
+
+	[Fact]
+	public void AFirstTimeAttackMedalIsAnAchievement()
+	{
+		StartWithStars(1, PuzzleScene.PuzzleMode.Timed_Silver);
+		Tap(Player, "AchievementIcon");
+
+		Assert.Contains("ACHIEVEMENT_ID_ACHILLES", Reported());
+		Assert.DoesNotContain("ACHIEVEMENT_ID_RABBIT", Reported());
 	}
 
 	[Fact]

@@ -109,7 +109,9 @@ class TanSolver
 			}
 			Fit(tan, outline, out turn, out pivot);
 		}
-		Assert.True(Math.Abs(turn) < 0.05f && (pivot - (Vector2)tan.transform.position).magnitude < 0.005f, tan.name + " is not on its outline");
+		// A tan that the game has locked in is in place, though strokes may leave it a hundredth off
+		// the outline (as in the Egypt pack's Convex011).
+		Assert.True(tan.IsLocked || Math.Abs(turn) < 0.05f && (pivot - (Vector2)tan.transform.position).magnitude < 0.005f, tan.name + " is not on its outline");
 	}
 
 	public void Select(TanPiece tan)

@@ -9,11 +9,6 @@ using Xunit;
 /// </summary>
 public class BuildingPackTests : GameTest
 {
-	static string Stack
-	{
-		get { return string.Join(" ", Player.SceneStack().ConvertAll(s => s.Name)); }
-	}
-
 	void Tap(Vector3 world)
 	{
 		Player.Tap(world.x * 100, world.y * 100);

@@ -29,6 +29,11 @@ public abstract class GameTest : IDisposable
 		return new Vector2((world.x - camera.x) * 100, (world.y - camera.y) * 100);
 	}
 
+	protected static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<tk2dTextMesh>().text;
+	}
+
 	protected static string Stack
 	{
 		get { return string.Join(" ", Player.SceneStack().ConvertAll(s => s.Name)); }

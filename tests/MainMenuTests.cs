@@ -16,11 +16,6 @@ public class MainMenuTests : GameTest
 		player.Tap(p.x, p.y);
 	}
 
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<tk2dTextMesh>().text;
-	}
-
 	/// <summary>
 	/// Completes the given number of Ocean puzzles through the save, as solving them would, and lets
 	/// the save reach the disk.

@@ -8,11 +8,6 @@ using Xunit;
 /// </summary>
 public class PuzzleTests : GameTest
 {
-	static string Stack
-	{
-		get { return string.Join(" ", Player.SceneStack().ConvertAll(s => s.Name)); }
-	}
-
 	static TanPiece Tan(string name)
 	{
 		return GameObject.Find(name).GetComponent<TanPiece>();
@@ -38,19 +33,13 @@ public class PuzzleTests : GameTest
 	/// <summary>
 	/// A save with the first star (the tutorial's square puzzle), then the menu's Ocean icon.
 	/// </summary>
-	void OpenOcean()
+	void OpenOceanAfterTheTutorial()
 	{
 		Start();
 		SaveManager.TheSave.SetPuzzleComplete(Magic.SquarePuzzleKey, 30);
 		Player.Frames(2);
 		Start();
-		Player.Tap(640, 360);
-		Player.Drag(1000, 360, 700, 360);
-		Player.Wait(2);
-		Vector2 icon = Pixel(GameObject.Find("OceanLevelIcon").transform.position, GameObject.Find("MainMenuCamera").transform.position);
-		Player.Tap(icon.x, icon.y);
-		Player.Wait(1);
-		Assert.Equal("OceanLevel", Stack);
+		OpenOcean();
 	}
 
 	/// <summary>
@@ -58,7 +47,7 @@ public class PuzzleTests : GameTest
 	/// </summary>
 	void OpenBoat()
 	{
-		OpenOcean();
+		OpenOceanAfterTheTutorial();
 		Tap(Icon("boat003").transform.position);
 		Player.Tap(640, 360);
 		Player.Wait(3);
@@ -67,7 +56,7 @@ public class PuzzleTests : GameTest
 	[Fact]
 	public void DraggingMovesTheStripAndAnIconOpensItsPuzzle()
 	{
-		OpenOcean();
+		OpenOceanAfterTheTutorial();
 		Transform strip = GameObject.Find("IconParentTransform").transform;
 		float x = strip.position.x;
 		Player.Drag(900, 300, 700, 300);
@@ -104,7 +93,7 @@ public class PuzzleTests : GameTest
 	[Fact]
 	public void TheRingMovesAndTurnsTheSelectedTanAndADoubleTapFlipsIt()
 	{
-		OpenOcean();
+		OpenOceanAfterTheTutorial();
 		Tap(Icon("boat003").transform.position);
 		List<TanPiece> tans = TanSolver.Tans;
 		Vector3[] before = tans.ConvertAll(t => t.transform.position).ToArray();
@@ -142,7 +131,7 @@ public class PuzzleTests : GameTest
 	[Fact]
 	public void SolvingByInputFormsTheStarSavesItAndTheBoatParades()
 	{
-		OpenOcean();
+		OpenOceanAfterTheTutorial();
 		Tap(Icon("boat003").transform.position);
 		float start = Time.time;
 		Player.Tap(640, 360);
@@ -235,7 +224,7 @@ public class PuzzleTests : GameTest
 	[Fact]
 	public void BackLeavesThePuzzleThenThePack()
 	{
-		OpenOcean();
+		OpenOceanAfterTheTutorial();
 		Tap(Icon("fish017").transform.position);
 		Assert.Equal("OceanLevel Puzzle", Stack);
 		Player.Back();

@@ -75,16 +75,6 @@ public class SceneStackTests : GameTest
 		return GameObject.Find(name + "Root").GetComponent<Scene>();
 	}
 
-	static string Stack()
-	{
-		string names = "";
-		foreach (Scene scene in Player.SceneStack())
-		{
-			names += scene.Name;
-		}
-		return names;
-	}
-
 	/// <summary>
 	/// What the scene's probe got, a gesture once however many frames it lasted.
 	/// </summary>
@@ -106,13 +96,13 @@ public class SceneStackTests : GameTest
 	{
 		Scene a = Push("A");
 		Scene b = Push("B");
-		Assert.Equal("AB", Stack());
+		Assert.Equal("A B", Stack);
 		Assert.False(a.HasFocus);
 		Assert.True(b.HasFocus);
 
 		SceneManager.Instance.PopScene();
 		Player.Frames(1);
-		Assert.Equal("A", Stack());
+		Assert.Equal("A", Stack);
 		Assert.True(b == null);
 		Assert.True(a.HasFocus);
 
@@ -120,7 +110,7 @@ public class SceneStackTests : GameTest
 		Scene c = Push("C");
 		SceneManager.Instance.PopTo(a);
 		Player.Frames(1);
-		Assert.Equal("A", Stack());
+		Assert.Equal("A", Stack);
 		Assert.True(c == null);
 		Assert.True(a.HasFocus);
 	}
@@ -131,7 +121,7 @@ public class SceneStackTests : GameTest
 		Scene a = Push("A");
 		Scene b = Push("B");
 		Push("D");
-		Assert.Equal("D", Stack());
+		Assert.Equal("D", Stack);
 		Assert.True(a == null);
 		Assert.True(b == null);
 		// The engine's objects outlive every scene.
@@ -154,7 +144,7 @@ public class SceneStackTests : GameTest
 		// A touch outside every collider reaches nobody; Back pops the top scene.
 		Player.Tap(100, 100);
 		Player.Back();
-		Assert.Equal("A", Stack());
+		Assert.Equal("A", Stack);
 		Player.Tap(640, 360);
 		Assert.Equal(new[] { "tap" }, Got("A"));
 	}

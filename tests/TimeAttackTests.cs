@@ -19,11 +19,6 @@ public class TimeAttackTests : GameTest
 		get { return GameObject.Find("MainMenuCamera").transform.position; }
 	}
 
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<tk2dTextMesh>().text;
-	}
-
 	static SaveManager.PuzzleSave Saved(string key)
 	{
 		return SaveManager.TheSave.GetCompletePuzzleList().Find(p => p.PuzzleKey == key);

@@ -7,11 +7,6 @@ using Xunit;
 /// </summary>
 public class TutorialTests : GameTest
 {
-	static string Stack
-	{
-		get { return string.Join(" ", Player.SceneStack().ConvertAll(s => s.Name)); }
-	}
-
 	static T Find<T>(string name) where T : Component
 	{
 		return GameObject.Find(name).GetComponent<T>();

@@ -10,9 +10,6 @@ namespace GoogleMobileAds
 	{
 		private static List<Action> sPending = new List<Action>();
 
-		// When set, AdMob loads fail (OnAdFailedToLoad) instead of succeeding.
-		internal static bool FailLoads;
-
 		// Runs the action at the next Tick.
 		internal static void Schedule(Action action)
 		{
@@ -37,7 +34,6 @@ namespace GoogleMobileAds
 		internal static void Reset()
 		{
 			sPending.Clear();
-			FailLoads = false;
 		}
 	}
 }

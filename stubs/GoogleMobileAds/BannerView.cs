@@ -1,6 +1,6 @@
 // Stand-in for GoogleMobileAds.Api.BannerView (Google Mobile Ads plug-in): a banner that loads at
-// once (OnAdLoaded, or OnAdFailedToLoad when AdsClock.FailLoads is set) and prints what it is told.
-// The stand-in user never clicks a banner, so OnAdClosed and OnAdLeavingApplication are not raised.
+// once (OnAdLoaded) and prints what it is told. Loads never fail, and the stand-in user never
+// clicks a banner, so OnAdFailedToLoad, OnAdClosed and OnAdLeavingApplication are not raised.
 using System;
 using UnityEngine;
 
@@ -13,8 +13,8 @@ namespace GoogleMobileAds.Api
 		private bool mDestroyed;
 
 		public event EventHandler<EventArgs> OnAdLoaded;
-		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 #pragma warning disable 0067
+		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public event EventHandler<EventArgs> OnAdClosed;
 		public event EventHandler<EventArgs> OnAdLeavingApplication;
 #pragma warning restore 0067
@@ -30,18 +30,6 @@ namespace GoogleMobileAds.Api
 			if (mDestroyed)
 			{
 				Print("LoadAd ignored: destroyed");
-				return;
-			}
-			if (AdsClock.FailLoads)
-			{
-				mLoaded = false;
-				Print("LoadAd failed (" + request + ")");
-				if (OnAdFailedToLoad != null)
-				{
-					AdFailedToLoadEventArgs args = new AdFailedToLoadEventArgs();
-					args.Message = "No fill";
-					OnAdFailedToLoad(this, args);
-				}
 				return;
 			}
 			mLoaded = true;

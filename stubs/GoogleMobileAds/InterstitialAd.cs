@@ -1,7 +1,7 @@
 // Stand-in for GoogleMobileAds.Api.InterstitialAd (Google Mobile Ads plug-in): an interstitial that
-// loads at once (OnAdLoaded, or OnAdFailedToLoad when AdsClock.FailLoads is set); Show prints it and
-// the stand-in user closes it at the next AdsClock.Tick (OnAdClosed). A shown ad must be loaded again.
-// The stand-in user never clicks, so OnAdLeavingApplication is not raised.
+// loads at once (OnAdLoaded); Show prints it and the stand-in user closes it at the next
+// AdsClock.Tick (OnAdClosed). A shown ad must be loaded again. Loads never fail, and the stand-in
+// user never clicks, so OnAdFailedToLoad and OnAdLeavingApplication are not raised.
 using System;
 using UnityEngine;
 
@@ -14,9 +14,9 @@ namespace GoogleMobileAds.Api
 		private bool mDestroyed;
 
 		public event EventHandler<EventArgs> OnAdLoaded;
-		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public event EventHandler<EventArgs> OnAdClosed;
 #pragma warning disable 0067
+		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public event EventHandler<EventArgs> OnAdLeavingApplication;
 #pragma warning restore 0067
 
@@ -31,18 +31,6 @@ namespace GoogleMobileAds.Api
 			if (mDestroyed)
 			{
 				Print("LoadAd ignored: destroyed");
-				return;
-			}
-			if (AdsClock.FailLoads)
-			{
-				mLoaded = false;
-				Print("LoadAd failed (" + request + ")");
-				if (OnAdFailedToLoad != null)
-				{
-					AdFailedToLoadEventArgs args = new AdFailedToLoadEventArgs();
-					args.Message = "No fill";
-					OnAdFailedToLoad(this, args);
-				}
 				return;
 			}
 			mLoaded = true;

@@ -102,7 +102,7 @@ public class PuzzleTests : GameTest
 		for (int i = 0; i < tans.Count; i++)
 		{
 			Assert.True(((Vector2)(tans[i].transform.position - before[i])).magnitude > 1, tans[i].name + " did not scatter");
-			foreach (Vector2 corner in tans[i].GetComponent<BoxCollider2D>().GetWorldShape())
+			foreach (Vector2 corner in tans[i].GetComponent<Collider2D>().GetWorldShape())
 			{
 				Assert.True(corner.x > -0.11f && corner.x < 12.91f && corner.y > -0.11f && corner.y < 7.31f, tans[i].name + " left the screen");
 			}
@@ -179,21 +179,30 @@ public class PuzzleTests : GameTest
 	}
 
 	[Fact]
-	public void ATanLocksInWhileItsPointsMeetTheOutlinesPoints()
+	public void ATanLocksInWhileItsPointsMeetTheOutlinesPointsAndIsDrawnOntoIt()
 	{
 		OpenBoat();
 		TanSolver solver = new TanSolver(Player);
 		TanPiece square = Tan("square");
 		solver.Place(square);
-		Player.Wait(0.1f);
+		Player.Wait(1);
 		Assert.True(square.IsLocked);
+		Vector3 place = square.transform.position;
 		Vector2 ring = TanSolver.Ring * 100;
 		solver.Stroke(ring.x, ring.y, ring.x + 30, ring.y);
 		Player.Wait(0.1f);
 		Assert.False(square.IsLocked);
-		solver.Stroke(ring.x + 30, ring.y, ring.x, ring.y);
+
+		// Dropped 12 pixels off its place, it locks in and its joints draw it onto the outline.
+		solver.Stroke(ring.x + 30, ring.y, ring.x + 12, ring.y);
 		Player.Wait(0.1f);
 		Assert.True(square.IsLocked);
+		Assert.True(((Vector2)(square.transform.position - place)).magnitude > 0.05f);
+		Player.Wait(1);
+		Assert.Equal(0, ((Vector2)(square.transform.position - place)).magnitude, 3);
+		solver.Solve();
+		Player.Wait(0.5f);
+		Assert.True(SaveManager.TheSave.GetPuzzleComplete("boat003"));
 	}
 
 	[Fact]

@@ -90,7 +90,8 @@ class TanSolver
 		float turn;
 		Vector2 pivot;
 		Fit(tan, outline, out turn, out pivot);
-		for (int tries = 0; tries < 3; tries++)
+		// A tan that the game has locked in is drawn the rest of the way onto its outline by its joints.
+		for (int tries = 0; tries < 3 && !(tan.IsLocked && Math.Abs(turn) < 1); tries++)
 		{
 			Vector2 move = pivot - (Vector2)tan.transform.position;
 			if (move.magnitude > 0.001f)
@@ -109,8 +110,6 @@ class TanSolver
 			}
 			Fit(tan, outline, out turn, out pivot);
 		}
-		// A tan that the game has locked in is in place, though strokes may leave it a hundredth off
-		// the outline (as in the Egypt pack's Convex011).
 		Assert.True(tan.IsLocked || Math.Abs(turn) < 0.05f && (pivot - (Vector2)tan.transform.position).magnitude < 0.005f, tan.name + " is not on its outline");
 	}
 
@@ -162,32 +161,50 @@ class TanSolver
 
 	/// <summary>
 	/// A point on screen where a tap reaches this tan first (the tan's collider nearest the camera
-	/// and no button in front of it); null when there is none.
+	/// and no button in front of it, also a pixel or two around it), outside the ring of another
+	/// selected tan if it can be, as the ring takes the taps inside it; null when there is none.
 	/// </summary>
 	static Vector2? Exposed(TanPiece tan)
 	{
-		Vector2[] box = tan.GetComponent<BoxCollider2D>().GetWorldShape();
+		Bounds box = tan.GetComponent<Collider2D>().bounds;
 		Transform scene = SceneManager.Instance.Peek().transform;
+		bool ring = Tans.Exists(t => t.IsActive && t != tan);
+		Vector2? inRing = null;
 		for (int i = 1; i < 10; i++)
 		{
 			for (int j = 1; j < 10; j++)
 			{
-				Vector2 p = box[0] + (box[1] - box[0]) * (i / 10f) + (box[3] - box[0]) * (j / 10f);
-				if (p.x < 0.2f || p.x > 12.6f || p.y < 0.2f || p.y > 7)
+				Vector2 p = new Vector2(box.min.x + box.size.x * i / 10f, box.min.y + box.size.y * j / 10f);
+				Vector2[] around = { p, p + new Vector2(0.02f, 0.02f), p + new Vector2(-0.02f, 0.02f), p + new Vector2(0.02f, -0.02f), p + new Vector2(-0.02f, -0.02f) };
+				if (!Array.TrueForAll(around, q => Top(q, scene) == tan))
 				{
 					continue;
 				}
-				foreach (RaycastHit2D hit in Physics2D.GetRayIntersectionAll(new Ray(new Vector3(p.x, p.y, -10), new Vector3(0, 0, 1))))
+				if (!ring || (p - Ring).magnitude > 3.55f)
 				{
-					if (hit.transform.IsChildOf(scene) && hit.collider.GetComponent<SceneObject>() != null)
-					{
-						if (hit.collider.GetComponent<SceneObject>() == tan)
-						{
-							return p;
-						}
-						break;
-					}
+					return p;
 				}
+				inRing = inRing ?? p;
+			}
+		}
+		return inRing;
+	}
+
+	/// <summary>
+	/// The scene's object that a tap at this point reaches first; null off screen or where there is
+	/// none.
+	/// </summary>
+	static SceneObject Top(Vector2 p, Transform scene)
+	{
+		if (p.x < 0 || p.x > 12.8f || p.y < 0 || p.y > 7.2f)
+		{
+			return null;
+		}
+		foreach (RaycastHit2D hit in Physics2D.GetRayIntersectionAll(new Ray(new Vector3(p.x, p.y, -10), new Vector3(0, 0, 1))))
+		{
+			if (hit.transform.IsChildOf(scene) && hit.collider.GetComponent<SceneObject>() != null)
+			{
+				return hit.collider.GetComponent<SceneObject>();
 			}
 		}
 		return null;

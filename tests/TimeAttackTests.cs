@@ -131,6 +131,23 @@ public class TimeAttackTests : GameTest
 	}
 
 	[Fact]
+	public void ATanOnItsOutlineAtTheScreensEdgeStaysThere()
+	{
+		// number1's medium triangle lies on its outline at the bottom of the screen, beside the bounds.
+		StartSaved(2, 15, null);
+		OpenLevel();
+		foreach (PuzzleSelectIcon icon in GameObject.Find("IconParentTransform").GetComponentsInChildren<PuzzleSelectIcon>())
+		{
+			if (icon.Drawer.Puzzle.Key == "number1")
+			{
+				Player.Tap(icon.transform.position.x * 100, icon.transform.position.y * 100);
+			}
+		}
+		Assert.Equal("number1", Puzzle.PuzzleKey);
+		Solve();
+	}
+
+	[Fact]
 	public void ThePackPlaysAndItsModesUnlockWhenItsLastPuzzleIsSolved()
 	{
 		// 25 stars; boat003 has gold in 20 s, boat001 silver in 45 s.

@@ -80,29 +80,11 @@ public class TutorialTests : GameTest
 		Assert.True(guides[(int)Magic.TanIndex.ParallelogramIndex].gameObject.activeSelf);
 		Assert.Equal(1, Alpha("theFingerTwo"), 2);
 
-		// The first tap shakes the square's pieces loose and sends the finger away; the selected
-		// piece shows its guide, and the guide goes when another piece is selected.
+		// The first tap shakes the square's pieces loose and sends the finger away; their joints draw
+		// the pieces back onto the outline, and the square completes.
 		Player.Tap(640, 360);
 		Player.Wait(1);
 		Assert.Equal(0, Alpha("theFingerTwo"), 2);
-		solver = new TanSolver(Player);
-		solver.Select(Find<TanPiece>("square"));
-		Assert.True(guides[(int)Magic.TanIndex.SquareIndex].gameObject.activeSelf);
-		solver.Select(Find<TanPiece>("largeTriangleOne"));
-		Assert.False(guides[(int)Magic.TanIndex.SquareIndex].gameObject.activeSelf);
-		Assert.True(guides[(int)Magic.TanIndex.LargeTwoIndex].gameObject.activeSelf);
-
-		// Each piece goes onto the outline beside it: the solver takes the first free outline of the
-		// piece's shape, and the square lists the outlines of the two large and the two small
-		// triangles crosswise (as the guides do).
-		foreach (string name in new string[] { "largeTriangleTwo", "largeTriangleOne", "mediumTriangle", "smallTriangleTwo", "smallTriangleOne", "square", "parallelogram" })
-		{
-			if (!SaveManager.TheSave.GetPuzzleComplete(Magic.SquarePuzzleKey))
-			{
-				solver.Place(Find<TanPiece>(name));
-				Player.Wait(0.5f);
-			}
-		}
 		Assert.Equal(1, SaveManager.TheSave.GetStarCount());
 		Player.Wait(2);
 		Assert.Equal(7, GameObject.Find("StarRoot").GetComponentsInChildren<TanPiece>().Length);

@@ -8,6 +8,8 @@ static partial class Scenes
 {
 	const int ConvexLevelLayer = 26;
 	const int BuildingsLevelLayer = 27;
+	// The Convex shapes' layer, which meets the walls only.
+	const int ConvexShapeLayer = 15;
 
 	// Where buildings wait while they are not shown: below the screen.
 	const float BuildingParkY = -10;
@@ -38,24 +40,19 @@ static partial class Scenes
 			string key = Magic.ConvexPuzzles[i].Key;
 			art.SetSpriteSize(key, 0.8f, 0.8f);
 			tk2dSprite shape = Sprite(key, shapes, 0.6f + 0.95f * i, 0.4f);
+			shape.gameObject.layer = ConvexShapeLayer;
 			Box(shape.gameObject, 1, 1);
 			shape.SetSprite(art, i);
 			shape.gameObject.AddComponent<Rigidbody2D>();
 		}
 		GameObject walls = Obj("Walls", root, 0, 0);
-		AddWall("leftWall", walls, -0.5f, 3.6f, 1, 9.2f, shapes);
-		AddWall("rightWall", walls, 13.3f, 3.6f, 1, 9.2f, shapes);
-		AddWall("floor", walls, 6.4f, -0.5f, 14.8f, 1, shapes);
-		AddWall("ceiling", walls, 6.4f, 7.7f, 14.8f, 1, shapes);
+		walls.layer = WallLayer;
+		Box(Obj("leftWall", walls, -0.5f, 3.6f), 1, 9.2f);
+		Box(Obj("rightWall", walls, 13.3f, 3.6f), 1, 9.2f);
+		Box(Obj("floor", walls, 6.4f, -0.5f), 14.8f, 1);
+		Box(Obj("ceiling", walls, 6.4f, 7.7f), 14.8f, 1);
 
 		root.SetActive(true);
-	}
-
-	static void AddWall(string name, GameObject parent, float x, float y, float width, float height, GameObject bodies)
-	{
-		GameObject wall = Obj(name, parent, x, y);
-		Box(wall, width, height);
-		wall.AddComponent<BoundsContact>().Bodies = bodies.transform;
 	}
 
 	static void BuildingsLevel()

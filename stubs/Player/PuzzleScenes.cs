@@ -1,7 +1,6 @@
 // Stand-in for the Unity scenes "OceanLevel" (the Ocean pack: its puzzle select strip, boats, fish
 // and waves), "Puzzle" (the puzzle overlay, with the tan, point and hint prefabs) and "PausePuzzle"
-// (the pause overlay), laid out in code; and, for the Puzzle scene's bounds, for Unity physics'
-// contact with a static collider (BoundsContact).
+// (the pause overlay), laid out in code.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,6 +11,9 @@ static partial class Scenes
 	const int PausePuzzleLayer = 11;
 	// The layer of the outline's points, the only one that the tans' magnet points meet.
 	const int PuzzlePointLayer = 13;
+	// The layer of the walls that keep bodies on screen (the Puzzle scene's bounds, the Convex pack's
+	// walls), the only one that the tans and the Convex shapes meet.
+	const int WallLayer = 14;
 
 	// The tangram unit of the puzzle scene: 350 pixels (PuzzleScene, TanPiece).
 	const float TanUnit = 3.5f;
@@ -24,13 +26,18 @@ static partial class Scenes
 
 		// The project's layer matrix: magnet points (layer 0 while resting, 12 while held) and the
 		// outline's points meet each other only, as TanPoint and PuzzlePoint count any contact; the
-		// finished star's tans (layer 20, points included) meet nothing.
+		// finished star's tans (layer 20, points included) meet nothing; tans in play and the Convex
+		// shapes meet the walls only.
 		for (int layer = 0; layer < 32; layer++)
 		{
 			Physics2D.SetLayerCollision(Magic.TAN_STAR_LAYER, layer, false);
 			Physics2D.SetLayerCollision(Magic.DEFAULT_LAYER, layer, layer == PuzzlePointLayer);
 			Physics2D.SetLayerCollision(Magic.TAN_POINTS_LAYER, layer, layer == PuzzlePointLayer);
 			Physics2D.SetLayerCollision(PuzzlePointLayer, layer, layer == Magic.DEFAULT_LAYER || layer == Magic.TAN_POINTS_LAYER);
+			foreach (int tanLayer in new int[] { Magic.TAN_INACTIVE_LAYER, Magic.TAN_ACTIVE_LAYER, Magic.TAN_LOCKED_LAYER, ConvexShapeLayer })
+			{
+				Physics2D.SetLayerCollision(tanLayer, layer, layer == WallLayer);
+			}
 		}
 	}
 
@@ -147,14 +154,14 @@ static partial class Scenes
 		scene.PieceRoot = Obj("PieceRoot", root, 6.4f, 3.6f);
 		scene.TanBase = TanPiecePrefab(prefabs);
 		scene.SkinManager = AddSkinManager(Obj("TanSkinManager", root, 0, 0));
-		SizeTanSprites(scene.SkinManager);
+		ShapeTanSprites(scene.SkinManager);
 
 		GameObject bounds = Obj("Bounds", root, 0, 0);
 		foreach (string side in new string[] { "rightBounds", "leftBounds", "bottomBounds", "topBounds" })
 		{
 			GameObject wall = Obj(side, bounds, 0, 0);
+			wall.layer = WallLayer;
 			Box(wall, 1, 1);
-			wall.AddComponent<BoundsContact>().Bodies = scene.PieceRoot.transform;
 		}
 
 		AddTanManipulator(root);
@@ -205,14 +212,14 @@ static partial class Scenes
 	}
 
 	/// <summary>
-	/// The tan: its tk2d sprite sizes the box collider that takes taps; its magnet points (TanPoint
-	/// clones) are made by TanPiece itself.
+	/// The tan: its tk2d sprite shapes the polygon collider that takes taps and meets the bounds; its
+	/// magnet points (TanPoint clones) are made by TanPiece itself.
 	/// </summary>
 	static TanPiece TanPiecePrefab(GameObject prefabs)
 	{
 		GameObject tan = Obj("TanPiece", prefabs, 0, 0, Magic.TAN_INACTIVE_Z);
 		tan.AddComponent<tk2dSprite>();
-		Box(tan, 1, 1);
+		tan.AddComponent<PolygonCollider2D>();
 		// Only the failure fall gives the tans gravity.
 		tan.AddComponent<Rigidbody2D>().gravityScale = 0;
 		tan.AddComponent<ColorLerp>();
@@ -229,10 +236,14 @@ static partial class Scenes
 		TanPoint tanPoint = point.AddComponent<TanPoint>();
 		piece.magnetBase = tanPoint;
 
-		// The joint that a locked point makes; joints hold their values and do not pull here.
+		// The joint that a locked point makes: it draws the point onto the outline's point within about
+		// a second, without overshooting.
 		GameObject joint = Obj("JointPoint", prefabs, 0, 0);
 		joint.AddComponent<Rigidbody2D>().isKinematic = true;
-		joint.AddComponent<SpringJoint2D>();
+		SpringJoint2D spring = joint.AddComponent<SpringJoint2D>();
+		spring.distance = 0;
+		spring.frequency = 2;
+		spring.dampingRatio = 1;
 		tanPoint.jointPointBase = joint.AddComponent<JointPoint>();
 		return piece;
 	}
@@ -258,10 +269,10 @@ static partial class Scenes
 	}
 
 	/// <summary>
-	/// Gives each tan sprite of every skin the size of its tan (the bounds of TanPiece's magnet
-	/// polygon), so the tk2d box collider covers the tan.
+	/// Gives each tan sprite of every skin the shape of its tan (the corners of TanPiece's magnet
+	/// points, in tangram units), which sizes the sprite and shapes the tan's polygon collider.
 	/// </summary>
-	static void SizeTanSprites(TanSkinManager manager)
+	static void ShapeTanSprites(TanSkinManager manager)
 	{
 		string[][] names = {
 			new string[] { "LargeTriangle", "InactiveLargeTriangle", "LargeTriangleOne", "LargeTriangleTwo" },
@@ -269,14 +280,24 @@ static partial class Scenes
 			new string[] { "SmallTriangle", "InactiveSmallTriangle", "SmallTriangleOne", "SmallTriangleTwo" },
 			new string[] { "Square", "InactiveSquare" },
 			new string[] { "Parallelogram", "InactiveParallelogram" } };
-		Vector2[] sizes = { new Vector2(0.5f, 1), new Vector2(0.3535f, 0.707f), new Vector2(0.25f, 0.5f), new Vector2(0.5f, 0.5f), new Vector2(0.75f, 0.25f) };
+		float[][] corners = {
+			new float[] { 0.25f, 0, -0.25f, 0.5f, -0.25f, -0.5f },
+			new float[] { 0.1767f, 0, -0.1767f, 0.3535f, -0.1767f, -0.3535f },
+			new float[] { 0.125f, 0, -0.125f, 0.25f, -0.125f, -0.25f },
+			new float[] { 0.25f, 0, 0, 0.25f, -0.25f, 0, 0, -0.25f },
+			new float[] { -0.375f, -0.125f, 0.125f, -0.125f, 0.375f, 0.125f, -0.125f, 0.125f } };
 		foreach (tk2dSpriteCollectionData collection in manager.SkinSpriteCollection)
 		{
 			for (int i = 0; i < names.Length; i++)
 			{
+				Vector2[] shape = new Vector2[corners[i].Length / 2];
+				for (int j = 0; j < shape.Length; j++)
+				{
+					shape[j] = new Vector2(corners[i][2 * j] * TanUnit, corners[i][2 * j + 1] * TanUnit);
+				}
 				foreach (string name in names[i])
 				{
-					collection.SetSpriteSize(name, sizes[i].x * TanUnit, sizes[i].y * TanUnit);
+					collection.SetSpriteShape(name, shape);
 				}
 			}
 		}
@@ -301,55 +322,5 @@ static partial class Scenes
 		Button<ResetButton>("ResetButton", root, 6.4f, 2.4f, 4, 1);
 
 		root.SetActive(true);
-	}
-}
-
-/// <summary>
-/// Stands in for the contact of Unity's physics with a static collider, which the engine stand-in
-/// leaves out: after each physics step, a body under Bodies whose collider reaches into this box is
-/// put back against the box's face towards the screen, and stops moving into it. The Puzzle scene's
-/// four bounds keep the scattered tans on screen with it.
-/// </summary>
-public class BoundsContact : MonoBehaviour
-{
-	public Transform Bodies;
-
-	void Update()
-	{
-		Bounds wall = GetComponent<BoxCollider2D>().bounds;
-		// The Puzzle camera's screen is 12.8 by 7.2 from the world origin: the wall pushes along the
-		// axis on which it lies beside the screen, towards the screen.
-		bool sideways = Mathf.Abs(wall.center.x - 6.4f) > Mathf.Abs(wall.center.y - 3.6f);
-		float away = sideways ? wall.center.x - 6.4f : wall.center.y - 3.6f;
-		float inward = away > 0 ? -1 : 1;
-		float face = sideways ? wall.center.x + inward * wall.extents.x : wall.center.y + inward * wall.extents.y;
-		foreach (Rigidbody2D body in Bodies.gameObject.GetComponentsInChildren<Rigidbody2D>())
-		{
-			Collider2D shape = body.GetComponent<BoxCollider2D>();
-			if (shape == null)
-			{
-				continue;
-			}
-			float depth = 0;
-			foreach (Vector2 point in shape.GetWorldShape())
-			{
-				depth = Mathf.Max(depth, inward * (face - (sideways ? point.x : point.y)));
-			}
-			if (depth > 0)
-			{
-				Vector2 velocity = body.velocity;
-				if (sideways)
-				{
-					body.position = body.position + new Vector2(inward * depth, 0);
-					velocity.x = velocity.x * inward < 0 ? 0 : velocity.x;
-				}
-				else
-				{
-					body.position = body.position + new Vector2(0, inward * depth);
-					velocity.y = velocity.y * inward < 0 ? 0 : velocity.y;
-				}
-				body.velocity = velocity;
-			}
-		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for tk2dBaseSprite (2D Toolkit): a sprite keeps its collection, sprite id, tint colour and
 // mesh scale; its mesh is blank, sized by the collection and centred on the object's origin. A
-// BoxCollider2D beside it is resized to the sprite whenever the sprite or its scale changes.
+// BoxCollider2D beside it is resized to the sprite, and a PolygonCollider2D beside it takes the polygon
+// that the collection defines for the sprite, whenever the sprite or its scale changes.
 using System;
 using UnityEngine;
 
@@ -75,7 +76,8 @@ public abstract class tk2dBaseSprite : MonoBehaviour
 	// Rebuilds the mesh after a change of sprite, collection or scale.
 	public abstract void Build();
 
-	// Points boxCollider2D at the collider beside the sprite and sizes it to the sprite.
+	// Points boxCollider2D at the collider beside the sprite and sizes it to the sprite; shapes a
+	// polygon collider beside it.
 	private protected void UpdateCollider()
 	{
 		if (boxCollider2D == null)
@@ -86,6 +88,12 @@ public abstract class tk2dBaseSprite : MonoBehaviour
 		{
 			Vector3 size = GetBounds().size;
 			boxCollider2D.size = new Vector2(size.x, size.y);
+		}
+		PolygonCollider2D polygon = GetComponent<PolygonCollider2D>();
+		Vector2[] shape = mCollection != null ? mCollection.GetSpriteShape(mSpriteId) : null;
+		if (polygon != null && shape != null)
+		{
+			polygon.points = Array.ConvertAll(shape, p => new Vector2(p.x * mScale.x, p.y * mScale.y));
 		}
 	}
 

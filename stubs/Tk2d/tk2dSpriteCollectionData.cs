@@ -1,5 +1,6 @@
 // Stand-in for tk2dSpriteCollectionData (2D Toolkit): a named sprite collection with blank art; each
-// sprite is a name and a size in world units (default 1×1), centred on the origin.
+// sprite is a name and a size in world units (default 1×1), centred on the origin, and may define a
+// polygon collider.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -10,6 +11,7 @@ public class tk2dSpriteCollectionData
 
 	private readonly List<string> mSpriteNames = new List<string>();
 	private readonly List<Vector2> mSpriteSizes = new List<Vector2>();
+	private readonly Dictionary<int, Vector2[]> mSpriteShapes = new Dictionary<int, Vector2[]>();
 
 	private tk2dSpriteCollectionData()
 	{
@@ -37,6 +39,23 @@ public class tk2dSpriteCollectionData
 		}
 		mSpriteSizes[id] = new Vector2(width, height);
 		return this;
+	}
+
+	// Gives a named sprite a polygon collider (world units about the sprite's origin) and the size of
+	// its bounds; returns the collection for chaining.
+	internal tk2dSpriteCollectionData SetSpriteShape(string spriteName, params Vector2[] points)
+	{
+		Bounds bounds = Physics2D.ShapeBounds(points, 0f);
+		SetSpriteSize(spriteName, bounds.size.x, bounds.size.y);
+		mSpriteShapes[mSpriteNames.IndexOf(spriteName)] = points;
+		return this;
+	}
+
+	// The sprite's polygon collider; null when it defines none.
+	internal Vector2[] GetSpriteShape(int id)
+	{
+		Vector2[] points;
+		return mSpriteShapes.TryGetValue(id, out points) ? points : null;
 	}
 
 	internal int Count

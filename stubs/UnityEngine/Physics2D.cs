@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Physics2D, RaycastHit2D and Collision2D (Unity engine): gravity, the ray query under a point,
-// the body step and the OnTriggerEnter2D/OnTriggerExit2D pairs. No solver: bodies never push each other.
+// the body step with spring joints and contact with colliders that have no body, and the OnTriggerEnter2D/OnTriggerExit2D
+// pairs. Bodies never push each other.
 using System;
 using System.Collections.Generic;
 
@@ -12,6 +13,7 @@ namespace UnityEngine
 		private static Vector2 sGravity = new Vector2(0f, -9.81f);
 		private static readonly List<Collider2D> sColliders = new List<Collider2D>();
 		private static readonly List<Rigidbody2D> sBodies = new List<Rigidbody2D>();
+		private static readonly List<SpringJoint2D> sJoints = new List<SpringJoint2D>();
 		// Bit b of sIgnoredLayers[a] set: layers a and b do not meet.
 		private static readonly int[] sIgnoredLayers = new int[32];
 		private static List<TriggerPair> sPairs = new List<TriggerPair>();
@@ -75,10 +77,15 @@ namespace UnityEngine
 			return hits;
 		}
 
-		// One physics step of Time.fixedDeltaTime: bodies first, then trigger enter/exit messages.
+		// One physics step of Time.fixedDeltaTime: the joints' pull, the bodies' moves, their contacts, then trigger
+		// enter/exit messages.
 		internal static void Step()
 		{
 			float dt = Time.fixedDeltaTime;
+			foreach (SpringJoint2D joint in sJoints.ToArray())
+			{
+				joint.Pull(dt);
+			}
 			foreach (Rigidbody2D body in sBodies.ToArray())
 			{
 				if (!ReferenceEquals(body, null) && body != null)
@@ -86,6 +93,7 @@ namespace UnityEngine
 					body.Simulate(dt, sGravity);
 				}
 			}
+			UpdateContacts();
 			UpdateTriggers();
 		}
 
@@ -113,7 +121,7 @@ namespace UnityEngine
 			return (sIgnoredLayers[a] & (1 << b)) == 0;
 		}
 
-		// Back to the start state: default gravity, all layers meet, no colliders, bodies or pairs.
+		// Back to the start state: default gravity, all layers meet, no colliders, bodies, joints or pairs.
 		internal static void Reset()
 		{
 			sGravity = new Vector2(0f, -9.81f);
@@ -123,6 +131,7 @@ namespace UnityEngine
 			}
 			sColliders.Clear();
 			sBodies.Clear();
+			sJoints.Clear();
 			sPairs = new List<TriggerPair>();
 		}
 
@@ -158,6 +167,144 @@ namespace UnityEngine
 			{
 				sBodies.RemoveAt(index);
 			}
+		}
+
+		internal static void AddJoint(SpringJoint2D joint)
+		{
+			if (IndexOf(sJoints, joint) < 0)
+			{
+				sJoints.Add(joint);
+			}
+		}
+
+		internal static void RemoveJoint(SpringJoint2D joint)
+		{
+			int index = IndexOf(sJoints, joint);
+			if (index >= 0)
+			{
+				sJoints.RemoveAt(index);
+			}
+		}
+
+		// The moment of inertia about the body's pivot (its transform's position), with its mass spread evenly over its
+		// solid (non-trigger) colliders; 0 when they have no area.
+		internal static float Inertia(Rigidbody2D body)
+		{
+			double area = 0;
+			double moment = 0;
+			Vector2 pivot = body.position;
+			foreach (Collider2D collider in sColliders)
+			{
+				if (!IsLive(collider) || collider.isTrigger || !ReferenceEquals(collider.attachedRigidbody, body))
+				{
+					continue;
+				}
+				Vector2[] shape = collider.GetWorldShape();
+				double shapeArea = 0;
+				double shapeMoment = 0;
+				for (int i = 0; i < shape.Length; i++)
+				{
+					Vector2 a = shape[i] - pivot;
+					Vector2 b = shape[(i + 1) % shape.Length] - pivot;
+					double cross = Cross(a.x, a.y, b.x, b.y);
+					shapeArea += cross / 2;
+					shapeMoment += cross * (a.x * a.x + a.y * a.y + a.x * b.x + a.y * b.y + b.x * b.x + b.y * b.y) / 12;
+				}
+				area += Math.Abs(shapeArea);
+				moment += Math.Abs(shapeMoment);
+			}
+			return area > 0 ? (float)(body.mass * moment / area) : 0f;
+		}
+
+		// Contact of each moving body's solid collider with the solid colliders that have no body, where the layer matrix lets
+		// them meet: a body that reaches into one is put back out the shortest way and stops moving into it.
+		private static void UpdateContacts()
+		{
+			List<Collider2D> statics = new List<Collider2D>();
+			List<Collider2D> moving = new List<Collider2D>();
+			foreach (Collider2D collider in sColliders)
+			{
+				if (!IsLive(collider) || collider.isTrigger)
+				{
+					continue;
+				}
+				Rigidbody2D body = collider.attachedRigidbody;
+				if (ReferenceEquals(body, null))
+				{
+					statics.Add(collider);
+				}
+				else if (!body.isKinematic)
+				{
+					moving.Add(collider);
+				}
+			}
+			foreach (Collider2D collider in moving)
+			{
+				Rigidbody2D body = collider.attachedRigidbody;
+				foreach (Collider2D wall in statics)
+				{
+					Vector2 push;
+					if (!GetLayerCollision(collider.gameObject.layer & 31, wall.gameObject.layer & 31)
+						|| !Penetration(collider.GetWorldShape(), wall.GetWorldShape(), out push))
+					{
+						continue;
+					}
+					body.position = body.position + push;
+					Vector2 normal = push / push.magnitude;
+					float into = body.velocity.x * normal.x + body.velocity.y * normal.y;
+					if (into < 0f)
+					{
+						body.velocity = body.velocity - normal * into;
+					}
+				}
+			}
+		}
+
+		// The shortest move that takes convex outline a out of convex outline b (by their separating axes); false when they
+		// do not overlap.
+		private static bool Penetration(Vector2[] a, Vector2[] b, out Vector2 push)
+		{
+			push = Vector2.zero;
+			if (a.Length < 3 || b.Length < 3 || !BoxesTouch(a, b))
+			{
+				return false;
+			}
+			double best = double.MaxValue;
+			foreach (Vector2[] polygon in new Vector2[][] { a, b })
+			{
+				for (int i = 0; i < polygon.Length; i++)
+				{
+					Vector2 p0 = polygon[i];
+					Vector2 p1 = polygon[(i + 1) % polygon.Length];
+					double length = Math.Sqrt((p1.x - p0.x) * (p1.x - p0.x) + (p1.y - p0.y) * (p1.y - p0.y));
+					if (length < 1e-9)
+					{
+						continue;
+					}
+					double axisX = -(p1.y - p0.y) / length;
+					double axisY = (p1.x - p0.x) / length;
+					double minA;
+					double maxA;
+					double minB;
+					double maxB;
+					Project(a, axisX, axisY, out minA, out maxA);
+					Project(b, axisX, axisY, out minB, out maxB);
+					double forward = maxB - minA;
+					double back = maxA - minB;
+					double depth = Math.Min(forward, back);
+					if (depth <= 0)
+					{
+						return false;
+					}
+					if (depth < best)
+					{
+						best = depth;
+						double sign = forward < back ? 1 : -1;
+						push = new Vector2((float)(axisX * depth * sign), (float)(axisY * depth * sign));
+					}
+				}
+			}
+			return true;
 		}
 
 		// Pairs of live colliders that overlap, where one is a trigger, at least one has a Rigidbody2D and they do not share it,

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Rigidbody2D (Unity engine): a body that moves its transform; Physics2D.Step integrates forces,
-// gravity and damping and applies MovePosition/MoveRotation. There is no contact response.
+// gravity and damping and applies MovePosition/MoveRotation. It turns about its transform's position.
 namespace UnityEngine
 {
 	public class Rigidbody2D : Component
@@ -88,6 +88,12 @@ namespace UnityEngine
 		{
 			get { return mAngularVelocity; }
 			set { mAngularVelocity = value; }
+		}
+
+		// About the pivot, from the mass and the solid colliders' shapes (kg m²).
+		internal float inertia
+		{
+			get { return Physics2D.Inertia(this); }
 		}
 
 		// Kinematic bodies ignore gravity and forces.

@@ -1116,7 +1116,10 @@ public class PuzzleScene : Scene
       
 
         StarCounter.TheStarCounter.TransitionOn();
-        BannerAdController.BannerAd.HideBanner();
+        if(BannerAdController.BannerAd != null)
+        {
+          BannerAdController.BannerAd.HideBanner();
+        }
         FullScreenBlackout.TheBlackerOuter.Blackout(false, 0.25f);
       }else if(mPopAllowed)
       {

@@ -55,4 +55,19 @@ public class AdTests : GameTest
 		Assert.Equal("OceanLevel", Stack);
 		Assert.False(BannerAdController.BannerShown);
 	}
+
+	[Fact]
+	public void BackAfterASolvedPuzzleWithNoAdsReturnsToThePack()
+	{
+		StartWith(1, true);
+		OpenOcean();
+		OpenBoat(false);
+		Player.Tap(640, 360);
+		Player.Wait(3);
+		new TanSolver(Player).Solve();
+		Player.Wait(3);
+		Player.Back();
+		Player.Wait(1);
+		Assert.Equal("OceanLevel", Stack);
+	}
 }

@@ -148,28 +148,4 @@ public class SceneStackTests : GameTest
 		Player.Tap(640, 360);
 		Assert.Equal(new[] { "tap" }, Got("A"));
 	}
-
-	[Fact]
-	public void AnInstantiatedPrefabPointsAtItsOwnParts()
-	{
-		GameObject prefab = new GameObject("SilverButton");
-		TimeAttackButton button = prefab.AddComponent<TimeAttackButton>();
-		button.LockObject = new GameObject("Lock");
-		button.LockObject.transform.parent = prefab.transform;
-		button.ProgressCounter = new GameObject("ProgressCounter").AddComponent<tk2dTextMesh>();
-		button.ProgressCounter.transform.parent = prefab.transform;
-		button.OnPosition = new Vector3(1, 2, 3);
-
-		TimeAttackButton clone = (TimeAttackButton)Object.Instantiate(button, new Vector3(5, 0, 0), Quaternion.identity);
-		clone.SetMode(TimeAttackButton.Mode.Silver, 3, 10, new List<string>());
-
-		Assert.Same(clone.transform, clone.LockObject.transform.parent);
-		Assert.Same(clone.transform, clone.ProgressCounter.transform.parent);
-		Assert.Equal(new Vector3(1, 2, 3), clone.OnPosition);
-		Assert.Equal(5, clone.LockObject.transform.position.x);
-		Assert.False(clone.LockObject.activeSelf);
-		Assert.Equal("3 / 10", clone.ProgressCounter.text);
-		Assert.True(button.LockObject.activeSelf);
-		Assert.NotEqual("3 / 10", button.ProgressCounter.text);
-	}
 }

@@ -1,5 +1,5 @@
-// Stand-in for DarkTonic.MasterAudio (Master Audio plug-in): no sound; keeps the volumes, group
-// volumes and playlist state it is given and prints one line per call, except that a sound group
+// Stand-in for DarkTonic.MasterAudio (Master Audio plug-in): no sound; keeps the volumes and
+// playlist clips it is given and prints one line per call, except that a sound group
 // played again in the next frame counts as still playing (the wind loop is played every frame) and a
 // group volume is printed only when its value to one decimal changes.
 using System.Collections.Generic;
@@ -15,14 +15,9 @@ namespace DarkTonic.MasterAudio
 
 		private static float sMasterVolumeLevel = 1f;
 		private static float sPlaylistMasterVolume = 1f;
-		private static readonly Dictionary<string, float> sGroupVolumes = new Dictionary<string, float>();
-		private static readonly Dictionary<string, string> sPlaylists = new Dictionary<string, string>();
 		private static readonly Dictionary<string, string> sClips = new Dictionary<string, string>();
 		private static readonly Dictionary<string, int> sLastPlayedFrame = new Dictionary<string, int>();
 		private static readonly Dictionary<string, string> sPrintedGroupVolumes = new Dictionary<string, string>();
-
-		// Sound groups started, in order (a group played again in the next frame is not added again).
-		internal static readonly List<string> Played = new List<string>();
 
 		public static float MasterVolumeLevel
 		{
@@ -58,7 +53,6 @@ namespace DarkTonic.MasterAudio
 
 		public static void SetGroupVolume(string sType, float volumeLevel)
 		{
-			sGroupVolumes[sType] = volumeLevel;
 			string shown = volumeLevel.ToString("0.0", CultureInfo.InvariantCulture);
 			string printed;
 			if (!sPrintedGroupVolumes.TryGetValue(sType, out printed) || printed != shown)
@@ -82,7 +76,6 @@ namespace DarkTonic.MasterAudio
 
 		public static void ChangePlaylistByName(string playlistControllerName, string playlistName, bool start)
 		{
-			sPlaylists[playlistControllerName] = playlistName;
 			Print("ChangePlaylistByName " + playlistControllerName + " " + playlistName + (start ? " (start)" : ""));
 		}
 
@@ -93,30 +86,13 @@ namespace DarkTonic.MasterAudio
 			return sClips.TryGetValue(playlistControllerName, out clip) ? clip : null;
 		}
 
-		// Playlist chosen for a playlist controller, or null.
-		internal static string CurrentPlaylist(string playlistControllerName)
-		{
-			string playlist;
-			return sPlaylists.TryGetValue(playlistControllerName, out playlist) ? playlist : null;
-		}
-
-		// Volume of a sound group (1 until set).
-		internal static float GroupVolume(string sType)
-		{
-			float volume;
-			return sGroupVolumes.TryGetValue(sType, out volume) ? volume : 1f;
-		}
-
 		internal static void Reset()
 		{
 			sMasterVolumeLevel = 1f;
 			sPlaylistMasterVolume = 1f;
-			sGroupVolumes.Clear();
-			sPlaylists.Clear();
 			sClips.Clear();
 			sLastPlayedFrame.Clear();
 			sPrintedGroupVolumes.Clear();
-			Played.Clear();
 		}
 
 		private static void Play(string call, string sType)
@@ -127,7 +103,6 @@ namespace DarkTonic.MasterAudio
 			sLastPlayedFrame[sType] = frame;
 			if (!stillPlaying)
 			{
-				Played.Add(sType);
 				Print(call + " " + sType);
 			}
 		}

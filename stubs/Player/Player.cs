@@ -27,7 +27,6 @@ public class Player
 		ChartboostSDK.Chartboost.Reset();
 		GooglePlayGames.PlayGamesPlatform.Reset();
 		Social.Reset();
-		UnityEngine.Analytics.Analytics.Reset();
 		Application.SetDataPath(dataDir);
 		Scenes.Register();
 	}

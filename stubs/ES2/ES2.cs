@@ -1,11 +1,9 @@
 // Stand-in for ES2 (Easy Save 2 plug-in): saves objects to files as JSON. An identifier is a file
-// path; a relative path is inside Application.persistentDataPath. A file holds one JSON object
-// mapping "" to its value (a save, as in Easy Save, replaces the whole file). Public fields and
-// properties are stored.
+// path; a relative path is inside Application.persistentDataPath. A file holds its value as JSON (a
+// save, as in Easy Save, replaces the whole file). Public fields and properties are stored.
 using System;
 using System.IO;
 using System.Text.Json;
-using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using UnityEngine;
 
@@ -30,25 +28,18 @@ public static class ES2
 		{
 			throw new FileNotFoundException("ES2: no file at " + path, path);
 		}
-		JsonNode node;
-		if (!ReadFile(path).TryGetPropertyValue("", out node))
-		{
-			throw new InvalidOperationException("ES2: no value in " + path);
-		}
-		return node == null ? default(T) : node.Deserialize<T>(sOptions);
+		return JsonSerializer.Deserialize<T>(File.ReadAllText(path), sOptions);
 	}
 
 	public static void Save<T>(T param, string identifier)
 	{
 		string path = FullPath(identifier);
-		JsonObject entries = new JsonObject();
-		entries[""] = JsonSerializer.SerializeToNode(param, sOptions);
 		string directory = Path.GetDirectoryName(path);
 		if (!string.IsNullOrEmpty(directory))
 		{
 			Directory.CreateDirectory(directory);
 		}
-		File.WriteAllText(path, entries.ToJsonString(sOptions));
+		File.WriteAllText(path, JsonSerializer.Serialize(param, sOptions));
 	}
 
 	// The full file path of an identifier.
@@ -59,16 +50,5 @@ public static class ES2
 			return Path.Combine(Application.persistentDataPath, identifier);
 		}
 		return identifier;
-	}
-
-	private static JsonObject ReadFile(string path)
-	{
-		JsonNode root = JsonNode.Parse(File.ReadAllText(path));
-		JsonObject entries = root as JsonObject;
-		if (entries == null)
-		{
-			throw new InvalidDataException("ES2: " + path + " is not an ES2 stand-in file");
-		}
-		return entries;
 	}
 }

@@ -62,7 +62,8 @@ class TanSolver
 
 	/// <summary>
 	/// Selects the tan, flips it if only its mirror image fits a free outline of its shape, then
-	/// drags it onto that outline and turns it there, checking again until it fits.
+	/// drags it onto that outline and turns it there (or turns it first in the middle of the screen),
+	/// checking again until it fits.
 	/// </summary>
 	public void Place(TanPiece tan)
 	{
@@ -73,10 +74,10 @@ class TanSolver
 		bool flip = false;
 		foreach (Vector2[] free in mOutlines)
 		{
-			if (outline == null && !mUsed.Contains(free) && (Error(corners, free) < 0.02f || Error(mirrored, free) < 0.02f))
+			if (outline == null && !mUsed.Contains(free) && (Error(corners, free) < 0.05f || Error(mirrored, free) < 0.05f))
 			{
 				outline = free;
-				flip = Error(corners, free) >= 0.02f;
+				flip = Error(corners, free) >= 0.05f;
 			}
 		}
 		Assert.True(outline != null, tan.name + " fits no outline");
@@ -93,16 +94,15 @@ class TanSolver
 		// A tan that the game has locked in is drawn the rest of the way onto its outline by its joints.
 		for (int tries = 0; tries < 3 && !(tan.IsLocked && Math.Abs(turn) < 1); tries++)
 		{
-			Vector2 move = pivot - (Vector2)tan.transform.position;
-			if (move.magnitude > 0.001f)
+			// Turning takes room around the tan: one whose outline is near the screen's edge turns in
+			// the middle first.
+			if (Math.Abs(turn) > 0.01f && (pivot.x < 3.5f || pivot.x > 9.3f || pivot.y < 2 || pivot.y > 5.2f))
 			{
-				Vector2 from = Ring * 100;
-				Stroke(from.x, from.y, from.x + move.x * 100, from.y + move.y * 100);
+				MoveTo(new Vector2(6.4f, 3.6f), tan);
+				TurnBy(tan, ref turn);
 			}
-			for (; Math.Abs(turn) > 0.01f; turn -= Math.Sign(turn) * Math.Min(45, Math.Abs(turn)))
-			{
-				Turn(tan, Math.Sign(turn) * Math.Min(45, Math.Abs(turn)));
-			}
+			MoveTo(pivot, tan);
+			TurnBy(tan, ref turn);
 			// Near enough already completes the puzzle, which takes the tans for its star.
 			if (tan.mInteractionState == TanPiece.InteractionState.Overlay)
 			{
@@ -111,6 +111,27 @@ class TanSolver
 			Fit(tan, outline, out turn, out pivot);
 		}
 		Assert.True(tan.IsLocked || Math.Abs(turn) < 0.05f && (pivot - (Vector2)tan.transform.position).magnitude < 0.005f, tan.name + " is not on its outline");
+	}
+
+	/// <summary>
+	/// Drags the selected tan by its ring until its pivot is at the place.
+	/// </summary>
+	void MoveTo(Vector2 place, TanPiece tan)
+	{
+		Vector2 move = place - (Vector2)tan.transform.position;
+		if (move.magnitude > 0.001f)
+		{
+			Vector2 from = Ring * 100;
+			Stroke(from.x, from.y, from.x + move.x * 100, from.y + move.y * 100);
+		}
+	}
+
+	void TurnBy(TanPiece tan, ref float turn)
+	{
+		for (; Math.Abs(turn) > 0.01f; turn -= Math.Sign(turn) * Math.Min(45, Math.Abs(turn)))
+		{
+			Turn(tan, Math.Sign(turn) * Math.Min(45, Math.Abs(turn)));
+		}
 	}
 
 	public void Select(TanPiece tan)

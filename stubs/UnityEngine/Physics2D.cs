@@ -137,52 +137,48 @@ namespace UnityEngine
 
 		internal static void AddCollider(Collider2D collider)
 		{
-			if (IndexOf(sColliders, collider) < 0)
-			{
-				sColliders.Add(collider);
-			}
+			AddOnce(sColliders, collider);
 		}
 
 		internal static void RemoveCollider(Collider2D collider)
 		{
-			int index = IndexOf(sColliders, collider);
-			if (index >= 0)
-			{
-				sColliders.RemoveAt(index);
-			}
+			Remove(sColliders, collider);
 		}
 
 		internal static void AddBody(Rigidbody2D body)
 		{
-			if (IndexOf(sBodies, body) < 0)
-			{
-				sBodies.Add(body);
-			}
+			AddOnce(sBodies, body);
 		}
 
 		internal static void RemoveBody(Rigidbody2D body)
 		{
-			int index = IndexOf(sBodies, body);
-			if (index >= 0)
-			{
-				sBodies.RemoveAt(index);
-			}
+			Remove(sBodies, body);
 		}
 
 		internal static void AddJoint(SpringJoint2D joint)
 		{
-			if (IndexOf(sJoints, joint) < 0)
-			{
-				sJoints.Add(joint);
-			}
+			AddOnce(sJoints, joint);
 		}
 
 		internal static void RemoveJoint(SpringJoint2D joint)
 		{
-			int index = IndexOf(sJoints, joint);
+			Remove(sJoints, joint);
+		}
+
+		private static void AddOnce<T>(List<T> list, T item) where T : class
+		{
+			if (IndexOf(list, item) < 0)
+			{
+				list.Add(item);
+			}
+		}
+
+		private static void Remove<T>(List<T> list, T item) where T : class
+		{
+			int index = IndexOf(list, item);
 			if (index >= 0)
 			{
-				sJoints.RemoveAt(index);
+				list.RemoveAt(index);
 			}
 		}
 

@@ -189,7 +189,7 @@ namespace UnityEngine
 			double area = 0;
 			double moment = 0;
 			Vector2 pivot = body.position;
-			foreach (Collider2D collider in sColliders)
+			foreach (Collider2D collider in body.gameObject.GetComponentsInChildren<Collider2D>())
 			{
 				if (!IsLive(collider) || collider.isTrigger || !ReferenceEquals(collider.attachedRigidbody, body))
 				{
@@ -265,42 +265,15 @@ namespace UnityEngine
 			{
 				return false;
 			}
-			double best = double.MaxValue;
-			foreach (Vector2[] polygon in new Vector2[][] { a, b })
+			Vector2 pushOnB;
+			double depth = LeastOverlap(a, a, b, out push);
+			double depthOnB = LeastOverlap(b, a, b, out pushOnB);
+			if (depthOnB < depth)
 			{
-				for (int i = 0; i < polygon.Length; i++)
-				{
-					Vector2 p0 = polygon[i];
-					Vector2 p1 = polygon[(i + 1) % polygon.Length];
-					double length = Math.Sqrt((p1.x - p0.x) * (p1.x - p0.x) + (p1.y - p0.y) * (p1.y - p0.y));
-					if (length < 1e-9)
-					{
-						continue;
-					}
-					double axisX = -(p1.y - p0.y) / length;
-					double axisY = (p1.x - p0.x) / length;
-					double minA;
-					double maxA;
-					double minB;
-					double maxB;
-					Project(a, axisX, axisY, out minA, out maxA);
-					Project(b, axisX, axisY, out minB, out maxB);
-					double forward = maxB - minA;
-					double back = maxA - minB;
-					double depth = Math.Min(forward, back);
-					if (depth <= 0)
-					{
-						return false;
-					}
-					if (depth < best)
-					{
-						best = depth;
-						double sign = forward < back ? 1 : -1;
-						push = new Vector2((float)(axisX * depth * sign), (float)(axisY * depth * sign));
-					}
-				}
+				depth = depthOnB;
+				push = pushOnB;
 			}
-			return true;
+			return depth > 0;
 		}
 
 		// Pairs of live colliders that overlap, where one is a trigger, at least one has a Rigidbody2D and they do not share it,
@@ -486,7 +459,8 @@ namespace UnityEngine
 			}
 			if (IsConvex(a) && IsConvex(b))
 			{
-				return !HasSeparatingAxis(a, b) && !HasSeparatingAxis(b, a);
+				Vector2 push;
+				return LeastOverlap(a, a, b, out push) >= 0 && LeastOverlap(b, a, b, out push) >= 0;
 			}
 			for (int i = 0; i < a.Length; i++)
 			{
@@ -537,32 +511,44 @@ namespace UnityEngine
 			return true;
 		}
 
-		// True when some edge normal of a separates the projections of a and b.
-		private static bool HasSeparatingAxis(Vector2[] a, Vector2[] b)
+		// The least overlap of the projections of a and b on the unit normals of the edges of polygon, and the move along
+		// that normal that takes a out of b; below 0 (at the first such normal) when a normal separates them.
+		private static double LeastOverlap(Vector2[] polygon, Vector2[] a, Vector2[] b, out Vector2 push)
 		{
-			int n = a.Length;
-			for (int i = 0; i < n; i++)
+			push = Vector2.zero;
+			double least = double.MaxValue;
+			for (int i = 0; i < polygon.Length; i++)
 			{
-				Vector2 p0 = a[i];
-				Vector2 p1 = a[(i + 1) % n];
-				double axisX = -(p1.y - p0.y);
-				double axisY = p1.x - p0.x;
-				if (axisX * axisX + axisY * axisY < 1e-18)
+				Vector2 p0 = polygon[i];
+				Vector2 p1 = polygon[(i + 1) % polygon.Length];
+				double length = Math.Sqrt((p1.x - p0.x) * (p1.x - p0.x) + (p1.y - p0.y) * (p1.y - p0.y));
+				if (length < 1e-9)
 				{
 					continue;
 				}
+				double axisX = -(p1.y - p0.y) / length;
+				double axisY = (p1.x - p0.x) / length;
 				double minA;
 				double maxA;
 				double minB;
 				double maxB;
 				Project(a, axisX, axisY, out minA, out maxA);
 				Project(b, axisX, axisY, out minB, out maxB);
-				if (maxA < minB || maxB < minA)
+				double forward = maxB - minA;
+				double back = maxA - minB;
+				double depth = Math.Min(forward, back);
+				if (depth < least)
 				{
-					return true;
+					least = depth;
+					double sign = forward < back ? 1 : -1;
+					push = new Vector2((float)(axisX * depth * sign), (float)(axisY * depth * sign));
+				}
+				if (depth < 0)
+				{
+					return depth;
 				}
 			}
-			return false;
+			return least;
 		}
 
 		private static void Project(Vector2[] polygon, double axisX, double axisY, out double min, out double max)

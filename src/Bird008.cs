@@ -1,13 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Bird puzzle with twenty one corner points and seven piece outlines; hints keep the rhomboid
-/// unflipped.
+/// Bird puzzle with twenty one corner points and seven piece outlines; hints draw the rhomboid
+/// mirrored.
 /// </summary>
 public class Bird008 : HardCodedPuzzle
 {
 	public Bird008() : base(vertecii,convexOutlines, "bird008")
 	{
+		mInvertedParallelogramInHints = true;
 	}
 	
 	/// <summary>

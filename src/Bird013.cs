@@ -14,7 +14,7 @@ public class Bird013 : HardCodedPuzzle
 	/// Points are listed roughly by height; outlines use these positions, so append rather than
 	/// insert.
 	/// </summary>
-	private static Vector2[] vertecii = new Vector2[]{new Vector2 (410f, 0f), new Vector2 (120f, 50f), new Vector2 (325f, 85f), new Vector2 (410f, 85f), new Vector2 (59f, 110f), new Vector2 (180f, 110f), new Vector2 (0f, 170f), new Vector2 (95f, 170f), new Vector2 (120f, 170f), new Vector2 (180f, 170f), new Vector2 (240f, 170f), new Vector2 (300f, 170f), new Vector2 (325f, 170f), new Vector2 (405f, 170f), new Vector2 (300f, 205f), new Vector2 (385f, 205f), new Vector2 (35f, 230f), new Vector2 (155f, 230f), new Vector2 (240f, 230f), new Vector2 (180f, 255f), new Vector2 (265f, 255f), new Vector2 (300f, 290f), new Vector2 (385f, 290f), new Vector2 (385f, 375f)};
+	private static Vector2[] vertecii = new Vector2[]{new Vector2 (410f, 0f), new Vector2 (120f, 50f), new Vector2 (325f, 85f), new Vector2 (410f, 85f), new Vector2 (59f, 110f), new Vector2 (180f, 110f), new Vector2 (0f, 170f), new Vector2 (95f, 170f), new Vector2 (120f, 170f), new Vector2 (180f, 170f), new Vector2 (240f, 170f), new Vector2 (300f, 170f), new Vector2 (325f, 170f), new Vector2 (410f, 170f), new Vector2 (300f, 205f), new Vector2 (385f, 205f), new Vector2 (35f, 230f), new Vector2 (155f, 230f), new Vector2 (240f, 230f), new Vector2 (180f, 255f), new Vector2 (265f, 255f), new Vector2 (300f, 290f), new Vector2 (385f, 290f), new Vector2 (385f, 375f)};
 	
 	private static int[] LargeTriangleOneOutline = new int[]{1, 10, 6}; 
 	private static int[] LargeTriangleTwoOutline = new int[]{0, 13, 10}; 

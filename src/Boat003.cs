@@ -74,14 +74,14 @@ public class Boat003 : HardCodedPuzzle
     };
 
     /// <summary>
-    /// The square uses 18 as well, making it the most shared point in this figure.
+    /// The parallelogram uses 18 as well, making it the most shared point in this figure.
     /// </summary>
-    private static int[] SquareOutline = new int[]
+    private static int[] ParallelogramOutline = new int[]
     {
         8, 9, 18, 17
     };
 
-    private static int[] ParallelogramOutline = new int[]
+    private static int[] SquareOutline = new int[]
     {
         12, 13, 21, 20
     };

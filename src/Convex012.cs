@@ -8,7 +8,7 @@ public class Convex012 : HardCodedPuzzle
 {
   static Vector2[] vertecii = new []
   {
-    new Vector2(239.46f, 0f),
+    new Vector2(240f, 0f),
     new Vector2(180f, 60f), new Vector2(300f, 60f),
     new Vector2(120f, 120f), new Vector2(240f, 120f), new Vector2(360f, 120f),
     new Vector2(60f, 180f), new Vector2(180f, 180f), new Vector2(300f, 180f), new Vector2(420f, 180f),

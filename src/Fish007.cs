@@ -30,8 +30,8 @@ public class Fish007 : HardCodedPuzzle
   /// </summary>
   static int[] SmallTriangleOneOutline = new [] { 14, 16, 18 };
   static int[] SmallTriangleTwoOutline = new [] { 14, 18, 17 };
-  static int[] SquareOutline = new [] { 0, 1, 5, 3 };
-  static int[] ParallelogramOutline = new [] { 7, 6, 8, 12 };
+  static int[] SquareOutline = new [] { 7, 6, 8, 12 };
+  static int[] ParallelogramOutline = new [] { 0, 1, 5, 3 };
   static int[][] convexOutlines = new [] 
   {
     LargeTriangleOneOutline,

@@ -14,9 +14,9 @@ public class Horse004 : HardCodedPuzzle
 		new Vector2(85, 25), // index 1
 		
 		new Vector2(85, 60), // index 2
-		new Vector2(145, 86), // index 3
+		new Vector2(145, 85), // index 3
 		
-		new Vector2(24, 120), // index 4
+		new Vector2(25, 120), // index 4
 		
 		new Vector2(0, 145), // index 5
 		new Vector2(85, 145), // index 6

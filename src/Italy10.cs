@@ -25,7 +25,7 @@ public class Italy10 : HardCodedPuzzle
 		new Vector2(95, 255), // index 10
 		new Vector2(127.5f, 255), // index 11
 		new Vector2(160, 255), // index 12
-		new Vector2(210, 255), // index 13
+		new Vector2(212.5f, 255), // index 13
 		new Vector2(245, 255), // index 14
 		
 		new Vector2(10, 340), // index 15

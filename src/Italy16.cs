@@ -4,11 +4,11 @@ public class Italy16 : HardCodedPuzzle
 {
 	private static Vector2[] vertecii = new Vector2[] 
 	{
-		new Vector2(80, 0), // index 0
+		new Vector2(77.5f, 0), // index 0
 		new Vector2(162.5f, 0), // index 1
 		
 		new Vector2(60, 85), // index 2
-		new Vector2(80, 85), // index 3
+		new Vector2(77.5f, 85), // index 3
 		new Vector2(162.5f, 85), // index 4
 		new Vector2(180, 85), // index 5
 		new Vector2(300, 85), // index 6

@@ -21,7 +21,7 @@ public class Italy25 : HardCodedPuzzle
 		new Vector2 (0f, 85f),
 		new Vector2 (42.5f, 85f),
 		new Vector2 (85f, 85f),
-		new Vector2 (125f, 85f),
+		new Vector2 (127.5f, 85f),
 		new Vector2 (170f, 85f),
 		
 		new Vector2 (0f, 170f),

@@ -37,7 +37,7 @@ public class Italy77 : HardCodedPuzzle
 		//E
 		new Vector2(60, 240),
 		new Vector2(180, 240),
-		new Vector2(200, 240f),
+		new Vector2(197.5f, 240f),
 		new Vector2(282.5f, 240f),
 		new Vector2(300, 240f),
 

@@ -59,8 +59,8 @@ public class Pig001 : HardCodedPuzzle {
 	outlineIndexThree,
 	outlineIndexFour,
 	outlineIndex005,
-	outlineIndex006,
 	outlineIndex007,
+	outlineIndex006,
 	};
 
 }

@@ -63,9 +63,10 @@ public class BannerAdController : MonoBehaviour
 		{
 	        BannerAd = this;
 	        RequestBanner();
-	        // RequestBanner loads the bottom banner immediately; hiding it here keeps it off
+	        // RequestBanner loads both banners immediately; hiding them here keeps them off
 	        // screen until ShowBanner is called.
 	        bottomBannerView.Hide();
+	        topBannerView.Hide();
 		}
     }
 
@@ -112,8 +113,7 @@ public class BannerAdController : MonoBehaviour
 			{
 				if(mLoadFailed)
 				{
-					// RequestBanner replaces both views with new ones, so the earlier views are
-					// never destroyed here.
+					// RequestBanner destroys both views and replaces them with new ones.
 					RequestBanner();
 					bottomBannerView.Hide();
 				}
@@ -154,11 +154,12 @@ public class BannerAdController : MonoBehaviour
 	}
 
     /// <summary>
-    /// Always builds both views; only the bottom one has load callbacks, so mLoadFailed and
-    /// mBannerShown track the bottom banner alone.
+    /// Always builds both views, destroying any earlier ones; only the bottom one has load
+    /// callbacks, so mLoadFailed and mBannerShown track the bottom banner alone.
     /// </summary>
     private void RequestBanner()
     {
+        OnDestroy();
         string adUnitId = "ca-app-pub-0000000000000000/0000000000";
 
         // Create a smart banner at the bottom of the screen.
@@ -177,8 +178,8 @@ public class BannerAdController : MonoBehaviour
         bottomBannerView.LoadAd(createAdRequest());
 		
 		
-		// The top view is created but not loaded here; it loads nothing until a later request.
 		topBannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+		topBannerView.LoadAd(createAdRequest());
     }
 
     // Returns an ad request with custom ad targeting.

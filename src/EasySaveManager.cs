@@ -22,9 +22,9 @@ public class EasySaveManager : MonoBehaviour, ISaveManager {
         if (ES2.Exists (Application.persistentDataPath + saveKey)) {
             mCachedContainer = ES2.Load<PuzzleSaveContainer> (Application.persistentDataPath + saveKey);
             foreach (KeyValuePair<string,PuzzleSave> puzzle in mCachedContainer.PuzzleInfo) {
-                if (puzzle.Value.Complete) {
+                if (puzzle.Value.Complete && !puzzle.Key.Contains("Tutorial")) {
                     // Stars are counted again from completed entries on load, not read from the
-                    // file.
+                    // file; as in SetPuzzleComplete, a tutorial earns none.
                     mStarCount++;
                 }
             }

@@ -154,6 +154,9 @@ using System;
 				if (CheckTimer() && Chartboost.hasRewardedVideo(CBLocation.MainMenu)) {
 					mNextState = FreeHintState.Ready;
 				}
+				else if (CheckTimer()) {
+					mNextState = FreeHintState.NotReady;
+				}
 				else {
 						
 					// Remaining time equals the interval minus the time since the last hint; for a

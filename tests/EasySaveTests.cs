@@ -19,6 +19,7 @@ public class EasySaveTests : GameTest
 		Store.SetPuzzleComplete("dragTutorial", 10);
 		Store.UseHint("fish017", Magic.TanIndex.SquareIndex);
 		Store.SetPieceBought(IAPManager.SKU_WOOD_ONE);
+		Assert.Equal(1, Store.GetStarCount());
 		Player.Frames(2);
 		Assert.False(File.Exists(file));
 
@@ -32,8 +33,8 @@ public class EasySaveTests : GameTest
 		Store.GetPuzzleComplete("fish017", out complete, out time);
 		Assert.True(complete);
 		Assert.Equal(42, time);
-		// On loading, every completed entry counts as a star, the tutorial too.
-		Assert.Equal(2, Store.GetStarCount());
+		// On loading, every completed entry counts as a star but the tutorial, as in play.
+		Assert.Equal(1, Store.GetStarCount());
 		Assert.True(Store.GetPuzzleComplete("dragTutorial"));
 		Assert.Equal(Magic.HintState.Purchased, Store.GetHintStates("fish017")[(int)Magic.TanIndex.SquareIndex]);
 		Assert.Equal(1, Store.GetHintCount());

@@ -179,8 +179,14 @@ public class HintTests : GameTest
 	{
 		OpenPuzzle();
 		Chartboost.NoRewardedVideo = true;
+		// Opened during the wait, it counts down; once the wait is over, it says that no video is there.
+		SaveManager.TheSave.SetLastFreeHint(DateTime.Now);
 		OpenHint();
 		FreeHintButton free = GameObject.Find("FreeHintButton").GetComponent<FreeHintButton>();
+		Assert.True(free.NextFreeHint.gameObject.activeSelf);
+		SaveManager.TheSave.SetLastFreeHint(DateTime.Now.AddMinutes(-Magic.MinutesBetweenFreeHints - 1));
+		Player.Frames(2);
+		Assert.False(free.NextFreeHint.gameObject.activeSelf);
 		Assert.True(free.NoAdAvailable.gameObject.activeSelf);
 		Assert.Equal("No video available right now", free.NoAdAvailable.text);
 		Assert.False(free.GetFreeHintText.gameObject.activeSelf);

@@ -33,7 +33,7 @@ public class GestureMaker
 	private Dictionary<int, InputInstance> mInputMap = new Dictionary<int, InputInstance>();
 	private InputInstance[] mInputInstances = new InputInstance[2];
 	private float mTappedAt;
-	private int mIdToRemove = -1;
+	private List<int> mIdsToRemove = new List<int>();
 	private Vector2 mGestureMidpoint = Vector2.zero;
 
 
@@ -117,12 +117,13 @@ public class GestureMaker
 				}
 			}
 			mEvents |= GestureEvent.Ending;
-			mIdToRemove = id;
+			mIdsToRemove.Add(id);
 		}
 	}
 	
 	/// <summary>
-	/// Removing slot 0 moves slot 1 down, so the remaining finger becomes the primary input.
+	/// Removing slot 0 moves slot 1 down, so the remaining finger becomes the primary input; an
+	/// emptied slot 1 takes a finger that is only in the map.
 	/// </summary>
 	private void RemoveInput(int id)
 	{
@@ -137,6 +138,13 @@ public class GestureMaker
 		}
 		
 		mInputMap.Remove(id);
+		foreach(InputInstance ii in mInputMap.Values)
+		{
+			if(mInputInstances[1] == null && ii != mInputInstances[0])
+			{
+				mInputInstances[1] = ii;
+			}
+		}
 	}
 
 	/// <summary>
@@ -254,13 +262,17 @@ public class GestureMaker
 			forward = false;
 			mGesture.HACK_MOUSE_IS_ROTATING = true;
 		}
+		else
+		{
+			mGesture.HACK_MOUSE_IS_ROTATING = false;
+		}
 		
 		mEvents = GestureEvent.None;
-		if(mIdToRemove != -1)
+		foreach(int idToRemove in mIdsToRemove)
 		{
-			RemoveInput(mIdToRemove);
-			mIdToRemove = -1;
+			RemoveInput(idToRemove);
 		}
+		mIdsToRemove.Clear();
 		
 		return mGesture;
 	}

@@ -191,8 +191,8 @@ public class GroundController : SceneObject
         else if (this.mLastDelta.x < 0)
         {
             // Unlike the right-moving branch, recycling here runs only while a building is
-            // pending.
-            if (this.mPendingBuilding != null)
+            // pending or the pool is empty, so that one can become pending again.
+            if (this.mPendingBuilding != null || this.mAvailableBuildings.Count == 0)
             {
                 // Handle Current Buildings
                 var index = 0;

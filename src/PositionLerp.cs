@@ -1,7 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Moves the transform toward a target over a set time. Moves start from this component's tracked
-/// position, not from transform.position.
+/// Moves the transform toward a target over a set time. Moves start from transform.position.
 /// </summary>
 public class PositionLerp : MonoBehaviour
 {
@@ -49,7 +48,7 @@ public class PositionLerp : MonoBehaviour
     public void LerpPositionTo(Vector3 lerpTo, float time)
     {
         mPositionLerpElapsedTime = 0f;
-        mStartPosition = mCurrentPosition;
+        mStartPosition = transform.position;
         mNextPosition = lerpTo;
         mPositionLerpTime = time;
     }

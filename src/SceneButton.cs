@@ -4,13 +4,13 @@ public class SceneButton : SceneObject
 {
     public string SceneToPush;
     /// <summary>
-    /// On a single tap, runs the base handling and then pushes the main menu scene.
+    /// On a single tap, runs the base handling and then pushes SceneToPush.
     /// </summary>
     public override bool OnSingleTap(Gesture g)
     {
         base.OnSingleTap(g);
 		SceneManager sm = SceneManager.Instance;
-        sm.PushSceneByName("MainMenu", false);
+        sm.PushSceneByName(SceneToPush, false);
         return false;
     }
 }

@@ -452,7 +452,6 @@ public class TanPiece : SceneObject
                     // is fixed while dragging so contact with other bodies does not spin the
                     // piece.
                     GetComponent<Rigidbody2D>().MovePosition(mDesiredPosition);
-                    mTranslationDirty = false;
                     mTranslationWasDirty = true;
                     GetComponent<Rigidbody2D>().fixedAngle = true;
                 }
@@ -467,6 +466,7 @@ public class TanPiece : SceneObject
             
                 GetComponent<Rigidbody2D>().fixedAngle = false;
             }
+            mTranslationDirty = false;
 
             if (RotateToAllowed == false)
             {

@@ -178,5 +178,10 @@ public class BuildingPackTests : GameTest
 		}
 		Assert.Contains(Buildings("GroundOne"), b => b.transform.position.x > 0.75f && b.transform.position.x < 4.5f);
 		Assert.True(Buildings("GroundOne").TrueForAll(b => Array.IndexOf(solved, SpriteName(b)) >= 0));
+
+		// All ten buildings are out now; going back left, those that leave come in again on the right.
+		Player.Drag(1200, 200, 100, 200);
+		Player.Wait(3);
+		Assert.Contains(Buildings("GroundOne"), b => b.transform.position.x > 0 && b.transform.position.x < 12.8f);
 	}
 }

@@ -112,6 +112,15 @@ public class PuzzleTests : GameTest
 		TanPiece tan = Tan("parallelogram");
 		solver.Select(tan);
 		Assert.Equal(0, ((Vector2)tan.Centroid.position - TanSolver.Ring).magnitude, 3);
+		// While the ring drags it, the tan keeps its angle; let go, it may turn again.
+		Vector2 ring = TanSolver.Ring * 100;
+		for (int i = 0; i < 4; i++)
+		{
+			Player.Frames(1, ring + new Vector2(10 * i, 0));
+		}
+		Assert.True(tan.GetComponent<Rigidbody2D>().fixedAngle);
+		Player.Frames(3);
+		Assert.False(tan.GetComponent<Rigidbody2D>().fixedAngle);
 		Vector3 from = tan.transform.position;
 		solver.Stroke(TanSolver.Ring.x * 100, TanSolver.Ring.y * 100, TanSolver.Ring.x * 100 + 150, TanSolver.Ring.y * 100 + 100);
 		Assert.Equal(0, ((Vector2)(tan.transform.position - from) - new Vector2(1.5f, 1)).magnitude, 3);

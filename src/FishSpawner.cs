@@ -95,6 +95,7 @@ public class FishSpawner : MonoBehaviour {
 				return;
 			}
 			mPendingFish.transform.position = GetPotentialPosition();
+			theBreakFlag = true;
 			foreach(tk2dSprite theSprite in mCurrentFish) {
 				if(theSprite.boxCollider2D.bounds.Intersects(mPendingFishCollider.bounds)) {
 					theBreakFlag = false;

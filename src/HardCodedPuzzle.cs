@@ -70,12 +70,10 @@ public partial class HardCodedPuzzle {
         TopRight = max;
         Rect rectBounds = new Rect(0, 0, 0, 0);
 
-        // Bounds are truncated to ints, and vertices are mostly below 2 units after scaling, so
-        // Bounds and CenteredBounds lose most of their precision.
-        rectBounds.x = (int)min.x;
-        rectBounds.y = (int)min.y;
-        rectBounds.width = (int)(max.x - min.x);
-        rectBounds.height = (int)(max.y - min.y);
+        rectBounds.x = min.x;
+        rectBounds.y = min.y;
+        rectBounds.width = max.x - min.x;
+        rectBounds.height = max.y - min.y;
 
         Bounds = rectBounds;
         // Center is the middle of the bounding box, not the average of the vertices; Centroid
@@ -83,8 +81,8 @@ public partial class HardCodedPuzzle {
         Vector2 newCenter = (BottomLeft + TopRight) / 2.0f;
         Center = newCenter;
         Rect centeredRect = Bounds;
-        centeredRect.x = (int)(centeredRect.x - newCenter.x);
-        centeredRect.y = (int)(centeredRect.y - newCenter.y);
+        centeredRect.x = centeredRect.x - newCenter.x;
+        centeredRect.y = centeredRect.y - newCenter.y;
         CenteredBounds = centeredRect;
 
         //Offset vertecii.

@@ -46,7 +46,10 @@ public class InterstitialAdController : MonoBehaviour
     void OnDestroy()
     {
         // Dispose of the interstitial when it is no longer needed.
-        interstitial.Destroy();
+        if(interstitial != null)
+        {
+            interstitial.Destroy();
+        }
     }
 	
 

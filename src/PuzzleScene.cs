@@ -423,7 +423,7 @@ public class PuzzleScene : Scene
     {
       // `TanManipulator` is looked up lazily here rather than in `OnStart`, and the lookup is
       // retried every tick until it is found.
-      mTanManipulator = GameObject.Find("TanManipulator").GetComponent<TanManipulator>();
+      mTanManipulator = GameObject.Find("TanManipulator")?.GetComponent<TanManipulator>();
 
       if(mTanManipulator != null && mPuzzle.Key == "dragTutorial")
       {
@@ -1148,7 +1148,7 @@ public class PuzzleScene : Scene
       if(!SaveManager.TheSave.GetPuzzleComplete(mPuzzle.Key))
       {
         Analytics.CustomEvent("Puzzle",new Dictionary<string,object>{
-          {"State","Began"},
+          {"State","Complete"},
           {"Puzzle",mPuzzle.Key},
           {"Time",mTimedElapsed},
         });
@@ -1176,7 +1176,7 @@ public class PuzzleScene : Scene
        
         if(mTimedElapsed < Magic.GoldTime)
         {
-          SaveManager.TheSave.SetTimeAttackComplete(mMode, mPuzzle.Key);
+          SaveManager.TheSave.SetTimeAttackComplete(PuzzleMode.Timed_Gold, mPuzzle.Key);
 
 
           Analytics.CustomEvent("TimeAttack",new Dictionary<string,object>{

@@ -182,6 +182,7 @@ public class PuzzleSelect : SceneObject
                 icon.ShouldCheckState();
             }
 
+            mPopulated = true;
             return;
         }
 

@@ -211,13 +211,13 @@ public class SaveManager : MonoBehaviour
 
 			Analytics.CustomEvent("Stars", starProp);
 		}
-		ps.Complete = true;
-		if (mStarCount == 2)
+		if (mStarCount == 2 && !ps.Complete)
 		{
 			Dictionary<string, object> newFirstTimeProp = new Dictionary<string, object>();
 			newFirstTimeProp.Add("Step", "FirstOceanPuzzleComplete");
 			Analytics.CustomEvent("FirstTimeUser", newFirstTimeProp);
 		}
+		ps.Complete = true;
 
 		foreach (int starLimit in Magic.StarRateLimit)
 		{

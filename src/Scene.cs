@@ -58,7 +58,7 @@ public class Scene : EngineObject
 		mName = name.Remove(name.IndexOf(endString), endString.Length);
 
 		SceneManager.Instance.FileScene(this);
-		mCamera = GameObject.Find(mName + "Camera").GetComponent<Camera>();
+		mCamera = GameObject.Find(mName + "Camera")?.GetComponent<Camera>();
 		if( mCamera == null)
 		{
 			Debug.LogError("camera not found");
@@ -115,11 +115,11 @@ public class Scene : EngineObject
 	}
 	
 	/// <summary>
-	/// Destroys the thyself.
+	/// Destroys the thyself, once the screen is captured.
 	/// </summary>
 	public void DestroyThyself()
 	{
-		Destroy(mRoot);
+		mShouldDestroy = true;
 		mDestroyCounter = 0;
 	}
 	
@@ -128,7 +128,11 @@ public class Scene : EngineObject
 		if(mCamera == null)
 		{
 			Debug.Log("lost my camera HOMIE");
-			mCamera = GameObject.Find(mName + "Camera").GetComponent<Camera>();
+			mCamera = GameObject.Find(mName + "Camera")?.GetComponent<Camera>();
+			if(mCamera == null)
+			{
+				return;
+			}
 		}
 
 		Vector2 origin = mCamera.ScreenToWorldPoint(gesture.Position);

@@ -41,7 +41,7 @@ public class StoreScene : Scene{
 		mMenuSprings[3].Damping = 650;
 		
 		mMenuSprings[4].Stiffness = 2750;
-		mMenuSprings[3].Damping = 675;
+		mMenuSprings[4].Damping = 675;
 
 		mMenuSprings[5].Stiffness = 2500;
 	}
@@ -81,6 +81,7 @@ public class StoreScene : Scene{
 			HintPoints.text = "x " + SaveManager.TheSave.GetHintCount();
 		}
 
+		StoreMenuRoot.position = mMenuSpring.GetNextPosition(StoreMenuRoot.position);
 		for(int i = 0; i < mMenuSprings.Length; i++){
 			ObjectRoots[i].transform.position = mMenuSprings[i].GetNextPosition(ObjectRoots[i].transform.position);
 		}

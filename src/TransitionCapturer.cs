@@ -47,7 +47,7 @@ public class TransitionCapturer : MonoBehaviour {
 			mTexture.Apply();
 			TransitionRenderer.material.mainTexture = mTexture;
 			TransitionRenderer.gameObject.SetActive(true);
-			TransitionRenderer.transform.position = new Vector3((mCamera.ScreenExtents.xMax / 2) + (mCamera.ScreenExtents.xMin / 2), (mCamera.ScreenExtents.yMax / 2) + (mCamera.ScreenExtents.yMin), TransitionRenderer.transform.position.z);
+			TransitionRenderer.transform.position = new Vector3((mCamera.ScreenExtents.xMax / 2) + (mCamera.ScreenExtents.xMin / 2), (mCamera.ScreenExtents.yMax / 2) + (mCamera.ScreenExtents.yMin / 2), TransitionRenderer.transform.position.z);
 
 
 			// The spring target sits 15 units left of the quad, so the snapshot slides left off

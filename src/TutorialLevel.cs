@@ -169,7 +169,7 @@ public class TutorialLevel : Level
 		{
 			PlayerPrefs.SetString("FirstTimeTutorial", string.Empty);
 
-			const string EVENT_NAME = "FirsTimeUser";
+			const string EVENT_NAME = "FirstTimeUser";
 			Dictionary<string,object> d = new Dictionary<string, object>();
 			d.Add("Step", "EnteredTutorial");
 			Analytics.CustomEvent(EVENT_NAME, d);

@@ -55,15 +55,15 @@ public class WaveHandler : SceneObject {
 		
         for (int i = 1; i < numWaves; ++i) {
 			// Each copy sits one wave width to the right, less 1 unit of overlap to hide seams.
-			tk2dSprite aWave = (tk2dSprite)Instantiate(baseWaveOne, baseWaveOne.transform.position + new Vector3(waveSize*i - 1, 0, 0), Quaternion.identity);
+			tk2dSprite aWave = (tk2dSprite)Instantiate(baseWaveOne, baseWaveOne.transform.position + new Vector3((waveSize - 1)*i, 0, 0), Quaternion.identity);
             aWave.transform.parent = this.transform;
             waveOneSprites[i] = aWave; // wave are stored in an array, indexed from left to right
 			
-            aWave = (tk2dSprite) Instantiate(baseWaveTwo, baseWaveTwo.transform.position + new Vector3(waveSize*i - 1, 0, 0), Quaternion.identity);
+            aWave = (tk2dSprite) Instantiate(baseWaveTwo, baseWaveTwo.transform.position + new Vector3((waveSize - 1)*i, 0, 0), Quaternion.identity);
             aWave.transform.parent = this.transform;
             waveTwoSprites[i] = aWave; // wave are stored in an array, indexed from left to right
 			
-            aWave = (tk2dSprite) Instantiate(baseWaveThree, baseWaveThree.transform.position + new Vector3(waveSize*i - 1, 0, 0), Quaternion.identity);
+            aWave = (tk2dSprite) Instantiate(baseWaveThree, baseWaveThree.transform.position + new Vector3((waveSize - 1)*i, 0, 0), Quaternion.identity);
             aWave.transform.parent = this.transform;
             waveThreeSprites[i] = aWave; // wave are stored in an array, indexed from left to right
         }

@@ -122,6 +122,8 @@ public class SceneStackTests : GameTest
 		Scene b = Push("B");
 		Push("D");
 		Assert.Equal("D", Stack);
+		// The replaced scenes go a physics step after the screen is captured.
+		Player.Frames(1);
 		Assert.True(a == null);
 		Assert.True(b == null);
 		// The engine's objects outlive every scene.

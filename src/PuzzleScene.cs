@@ -201,7 +201,7 @@ public class PuzzleScene : Scene
     base.OnStart();
     string skinName;
     PuzzleCreatorOptions.Instance.GetOptions(out mPuzzle, out skinName, out mMode);
-    mPuzzleDrawer.SetPuzzleUnitAndMode(mPuzzle, (350f/Magic.PIXELS_TO_METERS), true);
+    mPuzzleDrawer.SetPuzzleUnitAndMode(mPuzzle, (Magic.TangramGameplayUnit/Magic.PIXELS_TO_METERS), true);
 
     mPuzzleDrawer.LerpTo(Color.clear, 0f);
     PuzzleKey = mPuzzle.Key;
@@ -308,7 +308,7 @@ public class PuzzleScene : Scene
         topBounds.size = new Vector3(screenWidth + boundsThickness * 2, boundsThickness, 100);
 
       Vector2[] pointVerts;
-      mPuzzle.GetOffsetSizedVertices((350f/Magic.PIXELS_TO_METERS), new Vector2(mPuzzleDrawer.transform.position.x,mPuzzleDrawer.transform.position.y), out pointVerts);
+      mPuzzle.GetOffsetSizedVertices((Magic.TangramGameplayUnit/Magic.PIXELS_TO_METERS), new Vector2(mPuzzleDrawer.transform.position.x,mPuzzleDrawer.transform.position.y), out pointVerts);
       foreach(Vector2 vertex in pointVerts)
       {
         PuzzlePoint next = (PuzzlePoint)Instantiate(PuzzlePointBase, new Vector3(vertex.x, vertex.y, 0), Quaternion.identity);
@@ -320,7 +320,7 @@ public class PuzzleScene : Scene
       }
 
       mWorldSpaceOutlines = new Vector2[mPuzzle.ConvexOutlines.Length][];
-      mPuzzle.GetOffsetSizedVertices((350f/Magic.PIXELS_TO_METERS), new Vector2(mPuzzleDrawer.transform.position.x,mPuzzleDrawer.transform.position.y), out mWorldSpaceVerts);
+      mPuzzle.GetOffsetSizedVertices((Magic.TangramGameplayUnit/Magic.PIXELS_TO_METERS), new Vector2(mPuzzleDrawer.transform.position.x,mPuzzleDrawer.transform.position.y), out mWorldSpaceVerts);
 
       // `minY` and `maxY` start at 0, so the measured height always includes y=0 even if every
       // vertex lies above it.
@@ -364,7 +364,7 @@ public class PuzzleScene : Scene
         BannerAdController.BannerAd.ShowBanner(BannerAdController.BannerPosition.BottomBanner);
 
 
-      float puzzleSize = (350f/Magic.PIXELS_TO_METERS);
+      float puzzleSize = (Magic.TangramGameplayUnit/Magic.PIXELS_TO_METERS);
 
       // This is the area of the full 350-pixel unit square. The seven pieces together fill it, so
       // a small triangle counts for 1/16 of it.
@@ -531,7 +531,7 @@ public class PuzzleScene : Scene
     float overlapArea = 0f;
     // Checking overlaps costs O(n^2), so it runs only once the summed coverage is already above
     // 98.5%.
-    if(coveredArea / mPuzzleArea > 0.985f ||
+    if(coveredArea / mPuzzleArea > Magic.PUZZLE_COMPLETION_PERCENT ||
       Magic.PuzzleInstantComplete)
     {
       foreach(TanPiece tanA in mTans)
@@ -556,7 +556,7 @@ public class PuzzleScene : Scene
       //test intersection of all tans against outline
       float finalCovered = (coveredArea - overlapArea) / mPuzzleArea;
 
-      if(finalCovered > 0.985f  ||
+      if(finalCovered > Magic.PUZZLE_COMPLETION_PERCENT  ||
         Magic.PuzzleInstantComplete)
       {
         // Coverage must hold continuously for `completedThreshold` seconds before completion

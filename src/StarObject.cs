@@ -134,7 +134,7 @@ public class StarObject : SceneObject {
 	{
 		mStarRoot = tanStar;
 		mStarRoot.transform.parent = transform;
-		mStarRoot.layer = 20;
+		mStarRoot.layer = Magic.TAN_STAR_LAYER;
 		mBlockingInput = true;
 
 

@@ -87,16 +87,16 @@ public class GroundController : SceneObject
                 // keeping the strip continuous.
                 if ((t.transform.position.x - t.GetBounds().extents.x) > (this.camera.ScreenExtents.xMax + this.camera.transform.position.x))
                 {
-                    var tuple = this.tileSprites[0].transform.position;
+                    var leftmost = this.tileSprites[0].transform.position;
                     foreach (var _t in this.tileSprites)
                     {
-                        if (_t.transform.position.x < tuple.x)
+                        if (_t.transform.position.x < leftmost.x)
                         {
-                            tuple = _t.transform.position;
+                            leftmost = _t.transform.position;
                         }
                     }
 
-                    t.transform.position = new Vector3(tuple.x - t.GetBounds().size.x, t.transform.position.y, t.transform.position.z);
+                    t.transform.position = new Vector3(leftmost.x - t.GetBounds().size.x, t.transform.position.y, t.transform.position.z);
                 }
             }
         }
@@ -107,16 +107,16 @@ public class GroundController : SceneObject
                 // Mirror case: a tile past the left edge jumps to the right of the rightmost tile.
                 if ((t.transform.position.x + t.GetBounds().extents.x) < (this.camera.ScreenExtents.xMin + this.camera.transform.position.x))
                 {
-                    var tuple = this.tileSprites[0].transform.position;
+                    var rightmost = this.tileSprites[0].transform.position;
                     foreach (var _t in this.tileSprites)
                     {
-                        if (_t.transform.position.x > tuple.x)
+                        if (_t.transform.position.x > rightmost.x)
                         {
-                            tuple = _t.transform.position;
+                            rightmost = _t.transform.position;
                         }
                     }
 
-                    t.transform.position = new Vector3(tuple.x + t.GetBounds().size.x, t.transform.position.y, t.transform.position.z);
+                    t.transform.position = new Vector3(rightmost.x + t.GetBounds().size.x, t.transform.position.y, t.transform.position.z);
                 }
             }
         }

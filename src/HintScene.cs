@@ -18,7 +18,7 @@ using UnityEngine;
 		// ===================
 
 		Spring mMenuSpring = new Spring();
-		Vector3 mBasePostion = Vector3.zero;
+		Vector3 mBasePosition = Vector3.zero;
 
 
 		// Constructors
@@ -40,7 +40,7 @@ using UnityEngine;
 			base.OnStart ();
 
 			// The start position is stored as the hidden position used on lose focus.
-			mBasePostion = HintMenuRoot.position;
+			mBasePosition = HintMenuRoot.position;
 
 			if (BannerAdController.BannerAd != null) {
 				BannerAdController.BannerAd.HideBanner();
@@ -72,7 +72,7 @@ using UnityEngine;
 		public override void OnLoseFocus() {
 			base.OnLoseFocus();
 
-			mMenuSpring.DesiredPosition = mBasePostion;
+			mMenuSpring.DesiredPosition = mBasePosition;
 		}
 		// -----------
 

@@ -48,12 +48,12 @@ public class PuzzleDrawer : MonoBehaviour {
 			//Add them to the mesh
 			Mesh m = mf.mesh;			
 			
-			Vector3[] uvs;
+			Vector3[] vertices;
 			Vector2[] uv;
 			int[] triangles;
 			int[][] outLineVertecii;
-			mPuzzle.GetUnityAssets(mTangramUnit,out uvs,out uv, out triangles, out outLineVertecii);
-			m.vertices = uvs;
+			mPuzzle.GetUnityAssets(mTangramUnit,out vertices,out uv, out triangles, out outLineVertecii);
+			m.vertices = vertices;
 			m.uv = uv;
 			m.triangles = triangles;			
 			
@@ -75,7 +75,7 @@ public class PuzzleDrawer : MonoBehaviour {
 					// Placed one unit nearer the camera on z so hints draw over the silhouette.
 					mHintRenderers[i] = Instantiate(HintDrawerBase,transform.position+new Vector3(0,0,-1),Quaternion.identity) as HintRenderer;			
 					mHintRenderers[i].transform.parent = transform;				
-					mHintRenderers[i].SetHintResources(uvs,uv,outLineVertecii[i],clrs[i]);
+					mHintRenderers[i].SetHintResources(vertices,uv,outLineVertecii[i],clrs[i]);
 					mHintRenderers[i].gameObject.SetActive(false);
 				}
 			}

@@ -12,8 +12,7 @@ using UnityEngine;
 		{
 			base.OnSingleTap (g);
 
-			SceneManager sm = SceneManager.Instance;
-			sm.PushSceneByName("Store");
+			SceneManager.Instance.PushSceneByName("Store");
 
 			return true;
 		}

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 		public DragPad FarmDragPad;
 
-		float mIcontUnit = 0.5f;
+		float mIconUnit = 0.5f;
 		float mIconSpacing = 175.0f / Magic.PIXELS_TO_METERS;
 
 		MultiMap<string, GameObject> mRewardMap = new MultiMap<string, GameObject>();
@@ -26,7 +26,7 @@ using System.Collections.Generic;
 		{
 			base.OnStart ();
 
-			PuzzleSelect.PuzzleSelectOptions options = new PuzzleSelect.PuzzleSelectOptions(Magic.FarmPuzzles, mIcontUnit, mIconSpacing);
+			PuzzleSelect.PuzzleSelectOptions options = new PuzzleSelect.PuzzleSelectOptions(Magic.FarmPuzzles, mIconUnit, mIconSpacing);
 
 			puzzleSelect.SetOptions(options);
 

@@ -6,14 +6,14 @@ public partial class HardCodedPuzzle {
     /// Raw pixel coordinates are divided by 240, so 240 px becomes 1 tangram unit and 120 px
     /// becomes 0.5.
     /// </summary>
-    public HardCodedPuzzle ( Vector2[] puzzleVerticii, int[][] convecxOutlines, string key)
+    public HardCodedPuzzle ( Vector2[] puzzleVerticii, int[][] convexOutlines, string key)
     {
         Verticii = new Vector2[puzzleVerticii.Length];
         for (int i = 0; i < Verticii.Length ; i++) {
             Verticii[i] = puzzleVerticii[i] / 240;
         }
 
-        ConstructorWork(convecxOutlines, key);
+        ConstructorWork(convexOutlines, key);
     }
 
     /// <summary>
@@ -131,11 +131,11 @@ public partial class HardCodedPuzzle {
         bottomLeft.y = array[0].y;
         topRight.y = array[0].y;
 
-        Vector2 tooths = array[0];
+        Vector2 centroid = array[0];
 
         for (int i = 1; i < array.Length; i++)
         {
-            tooths += array[i];
+            centroid += array[i];
             if (array[i].x < bottomLeft.x) { bottomLeft.x = array[i].x; }
             if (array[i].y < bottomLeft.y) { bottomLeft.y = array[i].y; }
             if (array[i].x > topRight.x) { topRight.x = array[i].x; }
@@ -144,8 +144,8 @@ public partial class HardCodedPuzzle {
 
         // Centroid is taken in the coordinates passed in, so here it stays uncentred even though
         // Verticii is centred afterwards.
-        tooths /= array.Length;
-        Centroid = tooths;
+        centroid /= array.Length;
+        Centroid = centroid;
     }
 
 
@@ -248,10 +248,10 @@ public partial class HardCodedPuzzle {
             // indices into Verticii.
             int[] triangleIndices = triangulator.Triangulate();
 
-            for (int _ = 0; _ < triangleIndices.Length; _++)
+            for (int j = 0; j < triangleIndices.Length; j++)
             {
-                triangleListOne.Add(this.ConvexOutlines[i][triangleIndices[_]]);
-                temp.Add(this.ConvexOutlines[i][triangleIndices[_]]);
+                triangleListOne.Add(this.ConvexOutlines[i][triangleIndices[j]]);
+                temp.Add(this.ConvexOutlines[i][triangleIndices[j]]);
             }
 
             // temp is reused, so ToArray must copy it before the next Clear.

@@ -292,9 +292,9 @@ public class InterstitialAdController : MonoBehaviour
 	/// The reward amount comes from Chartboost and is added as hints; the free-hint clock restarts
 	/// and the next video is cached for the same location.
 	/// </summary>
-	private void didCompleteRewardedVideo(ChartboostSDK.CBLocation location, int i)
+	private void didCompleteRewardedVideo(ChartboostSDK.CBLocation location, int reward)
 	{
-		SaveManager.TheSave.AddHint(i);
+		SaveManager.TheSave.AddHint(reward);
 		SaveManager.TheSave.SetLastFreeHint(DateTime.Now);
 		ChartboostSDK.Chartboost.cacheRewardedVideo(location);
 	}

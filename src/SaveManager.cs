@@ -327,14 +327,14 @@ public class SaveManager : MonoBehaviour
 
 	public Magic.HintState[] GetHintStates(string puzzleKey)
 	{
-		Magic.HintState[] whatever = null;
+		Magic.HintState[] hintStates = null;
 		PuzzleSave ps = new PuzzleSave(puzzleKey);
 		if (mCachedContainer.PuzzleInfo.TryGetValue(puzzleKey, out ps))
 		{
-			whatever = ps.HintStates;
+			hintStates = ps.HintStates;
 		}
 
-		return whatever;
+		return hintStates;
 	}
 
 	public int GetHintCount()

@@ -155,10 +155,9 @@ public class Level : Scene {
 	public override bool HandleBackButton ()
 	{
 		bool handled = false;
-		SceneManager sm = SceneManager.Instance;
 
 		// Back always pushes the main menu instead of popping, and returns false.
-		sm.PushSceneByName("MainMenu", false);
+		SceneManager.Instance.PushSceneByName("MainMenu", false);
 
 		if (BannerAdController.BannerAd != null) {
 			BannerAdController.BannerAd.HideBanner();

@@ -6,8 +6,7 @@ public class ReturnToPuzzleButton : SceneObject {
 	{
 		// Pops only the overlay, so play resumes in the puzzle.
 		base.OnSingleTap (g);
-		SceneManager Manager = SceneManager.Instance;
-		Manager.PopScene();
+		SceneManager.Instance.PopScene();
 		
 		return false;
 	}

@@ -899,18 +899,18 @@ public class TanPiece : SceneObject
                         foreach (TanPoint point in mPoints)
                         {
                             point.EnableInstantJoint(false);
-                            point.gameObject.layer = 0;
+                            point.gameObject.layer = Magic.DEFAULT_LAYER;
                         }
                         GetComponent<Rigidbody2D>().drag = 2f;
                         GetComponent<Rigidbody2D>().angularDrag = 2f;
-                        gameObject.layer = 16;
+                        gameObject.layer = Magic.TAN_INACTIVE_LAYER;
                     }
                     else if (collidingPoints > connectionsNeededToLock)
                     {
                         GetComponent<Rigidbody2D>().gravityScale = 0.0f;
                         GetComponent<Rigidbody2D>().drag = Magic.TAN_HIGH_DRAG;
                         GetComponent<Rigidbody2D>().angularDrag = Magic.TAN_HIGH_DRAG;
-                        gameObject.layer = 18;
+                        gameObject.layer = Magic.TAN_LOCKED_LAYER;
                     }
 
                     // An entered piece shows as Dirty rather than Untouched once it is released.
@@ -939,11 +939,11 @@ public class TanPiece : SceneObject
                     GetComponent<Rigidbody2D>().gravityScale = 0.0f;
                     GetComponent<Rigidbody2D>().drag = Magic.TAN_HIGH_DRAG;
                     GetComponent<Rigidbody2D>().angularDrag = Magic.TAN_HIGH_DRAG;
-                    gameObject.layer = 17;
+                    gameObject.layer = Magic.TAN_ACTIVE_LAYER;
 
                     foreach (TanPoint point in mPoints)
                     {
-                        point.gameObject.layer = 12;
+                        point.gameObject.layer = Magic.TAN_POINTS_LAYER;
                     }
 
                     transform.position = new Vector3(transform.position.x, transform.position.y, 9f);
@@ -953,7 +953,7 @@ public class TanPiece : SceneObject
 
                 case InteractionState.Untouchable:
 
-                    gameObject.layer = 18;
+                    gameObject.layer = Magic.TAN_LOCKED_LAYER;
                     mNextDisplayState = DisplayState.Begin;
                     mNextEnteredState = EnteredState.Unentered;
 
@@ -969,7 +969,7 @@ public class TanPiece : SceneObject
 
                 case InteractionState.Overlay:
                     mColorLerp.LerpColorTo(Color.yellow, 1.0f);
-                    gameObject.layer = 20;
+                    gameObject.layer = Magic.TAN_STAR_LAYER;
                     mNextDisplayState = DisplayState.Glow;
                     mNextEnteredState = EnteredState.Unentered;
 
@@ -977,7 +977,7 @@ public class TanPiece : SceneObject
                     // so the magnet points stop colliding as well.
                     foreach(Transform child in gameObject.GetComponentsInChildren<Transform>(true))
                     {
-                        child.gameObject.layer = 20;
+                        child.gameObject.layer = Magic.TAN_STAR_LAYER;
                     }
 
                     foreach (TanPoint pt in mPoints)

@@ -559,7 +559,7 @@ public class TanPiece : SceneObject
             // then offset from the piece's world position, so each point is spawned already in
             // place.
             TanPoint point = GameObject.Instantiate(magnetBase,
-           mMagnetPoints[i] * (350.0f / Magic.PIXELS_TO_METERS) + transform.position,
+           mMagnetPoints[i] * (Magic.TangramGameplayUnit / Magic.PIXELS_TO_METERS) + transform.position,
            Quaternion.identity) as TanPoint;
 
             // Parenting after spawning keeps the world position, so the points follow the piece as
@@ -925,7 +925,7 @@ public class TanPiece : SceneObject
 
                     // Resting pieces sit at z 10 and the held piece at z 9, so the held piece
                     // draws above the others.
-                    transform.position = new Vector3(transform.position.x, transform.position.y, 10);
+                    transform.position = new Vector3(transform.position.x, transform.position.y, Magic.TAN_INACTIVE_Z);
 
                     mUsesInput = true;
                     break;
@@ -946,7 +946,7 @@ public class TanPiece : SceneObject
                         point.gameObject.layer = Magic.TAN_POINTS_LAYER;
                     }
 
-                    transform.position = new Vector3(transform.position.x, transform.position.y, 9f);
+                    transform.position = new Vector3(transform.position.x, transform.position.y, Magic.TAN_ACTIVE_Z);
 
                     mNextDisplayState = DisplayState.Touched;
                     break;

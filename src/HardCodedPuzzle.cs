@@ -10,7 +10,7 @@ public partial class HardCodedPuzzle {
     {
         Verticii = new Vector2[puzzleVerticii.Length];
         for (int i = 0; i < Verticii.Length ; i++) {
-            Verticii[i] = puzzleVerticii[i] / 240;
+            Verticii[i] = puzzleVerticii[i] / Magic.BaseHardCodedPuzzleUnit;
         }
 
         ConstructorWork(convexOutlines, key);
@@ -100,7 +100,7 @@ public partial class HardCodedPuzzle {
 
     public int[][] ConvexOutlines { get; protected set; }
 
-    public float PointRadius = .01f;
+    public float PointRadius = Magic.PuzzlePointRadius;
 
 
     // As we progress through the puzzle, lines will be added to guide the user. 

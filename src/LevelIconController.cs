@@ -114,8 +114,7 @@ public class LevelIconController : SceneObject {
 			return true;
 		}
 
-		SceneManager sm = SceneManager.Instance;
-		sm.PushSceneByName(SceneToLoadName);
+		SceneManager.Instance.PushSceneByName(SceneToLoadName);
 		RootMenuCameraController cc = GameObject.Find("SceneController").GetComponent<RootMenuCameraController>();
 		// The camera offset is set from this icon so the zoom starts at its position.
 		cc.SetOffset(transform.position);

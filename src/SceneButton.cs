@@ -9,8 +9,7 @@ public class SceneButton : SceneObject
     public override bool OnSingleTap(Gesture g)
     {
         base.OnSingleTap(g);
-		SceneManager sm = SceneManager.Instance;
-        sm.PushSceneByName(SceneToPush, false);
+        SceneManager.Instance.PushSceneByName(SceneToPush, false);
         return false;
     }
 }

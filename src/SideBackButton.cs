@@ -12,8 +12,7 @@ public class SideBackButton : SceneObject {
 	{
 		base.OnSingleTap (g);
 
-		SceneManager sm = SceneManager.Instance;
-		sm.PopScene();
+		SceneManager.Instance.PopScene();
 
 		return true;
 	}

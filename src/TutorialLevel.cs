@@ -119,8 +119,7 @@ public class TutorialLevel : Level
 		base.OnOnEnable();
 
 		PuzzleCreatorOptions.Instance.SetOptions(new DragTutorialPuzzle(), PlayerPrefs.GetString("TanColor"), PuzzleScene.PuzzleMode.Tutorial);
-		SceneManager manager = SceneManager.Instance;
-		manager.PushSceneByName("Puzzle", false);
+		SceneManager.Instance.PushSceneByName("Puzzle", false);
 
 		m2DCamera = GameObject.Find("TutorialLevelCamera").GetComponent<tk2dCamera>();
 		m2DCamera.GetComponent<Camera>().backgroundColor = Magic.TUTORIAL_BACKGROUND;
@@ -569,22 +568,19 @@ public class TutorialLevel : Level
 		{
 			case "dragTutorial":
 				PuzzleCreatorOptions.Instance.SetOptions(new RotateTutorialPuzzle(), PlayerPrefs.GetString("TanColor"), PuzzleScene.PuzzleMode.Tutorial);
-				SceneManager passedManager = SceneManager.Instance;
-				passedManager.PushSceneByName("Puzzle", false);
+				SceneManager.Instance.PushSceneByName("Puzzle", false);
 				CompletionFraction.text = "2/3";
 				mNextState = TutorialState.Rotate;
 				break;
 			case "rotateTutorial":
 				PuzzleCreatorOptions.Instance.SetOptions(new Convex00(), PlayerPrefs.GetString("TanColor"), PuzzleScene.PuzzleMode.Normal);
-				SceneManager managerAgain = SceneManager.Instance;
-				managerAgain.PushSceneByName("Puzzle", false);
+				SceneManager.Instance.PushSceneByName("Puzzle", false);
 				CompletionFraction.text = "3/3";
 				mNextState = TutorialState.Square;
 				break;
 			case "flipTutorial":
 				PuzzleCreatorOptions.Instance.SetOptions(new Convex00(), PlayerPrefs.GetString("TanColor"), PuzzleScene.PuzzleMode.Normal);
-				SceneManager managerOneLast = SceneManager.Instance;
-				managerOneLast.PushSceneByName("Puzzle", false);
+				SceneManager.Instance.PushSceneByName("Puzzle", false);
 				CompletionFraction.text = "3/3";
 				mNextState = TutorialState.Square;
 				break;

@@ -356,7 +356,6 @@ public class GestureMaker
 			}
 		}
 		
-		float directionValue = c1*fx + c2*fy;
-		return directionValue;
+		return c1*fx + c2*fy;
 	}
 }

@@ -120,7 +120,7 @@ public class LevelIconController : SceneObject {
 		cc.SetOffset(transform.position);
 		GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.5f);
 
-		DarkTonic.MasterAudio.PlaySoundResult snd = DarkTonic.MasterAudio.MasterAudio.PlaySound(Magic.TapSoundGroup);
+		DarkTonic.MasterAudio.MasterAudio.PlaySound(Magic.TapSoundGroup);
 		PlayerPrefs.SetString("LastLevel", SceneToLoadName);
 		return true;
 	}

@@ -163,7 +163,7 @@ using System;
 					// 30 minute interval and 5m20s elapsed, this shows 0:24:40.
 					TimeSpan timeSpan = System.DateTime.Now - SaveManager.TheSave.GetLastFreeHint();
 
-					TimeSpan ts = new TimeSpan(0, (int)Magic.MinutesBetweenFreeHints, 0);
+					TimeSpan ts = new TimeSpan(0, Magic.MinutesBetweenFreeHints, 0);
 
 					timeSpan = ts - timeSpan;
 

@@ -152,7 +152,7 @@ public class Scene : EngineObject
 						continue;
 					}
 
-					SceneObject so = (hits[i].collider.gameObject as GameObject).GetComponent<SceneObject>();
+					SceneObject so = hits[i].collider.gameObject.GetComponent<SceneObject>();
 					if(so != null)
 					{
 						so.OnBeginInput(origin);

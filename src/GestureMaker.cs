@@ -105,12 +105,12 @@ public class GestureMaker
 			// previous one is a double tap, and the timer resets so a third tap starts over.
 			if(sp.magnitude < 20.0f)
 			{
-				if(Time.time - mTappedAt <= 0.5f)
+				if(Time.time - mTappedAt <= Magic.TAP_TIMEOUT)
 				{
 					mEvents |= GestureEvent.DoubleTap;
 					mTappedAt = 0.0f;
 				}
-				else if(Time.time - ii.StartTime <= 0.5f)
+				else if(Time.time - ii.StartTime <= Magic.TAP_TIMEOUT)
 				{
 					mEvents |= GestureEvent.Tap;
 					mTappedAt = Time.time;

@@ -117,12 +117,12 @@ public class InputManager
 				Vector2 sp = new Vector2(Mathf.Abs(p.x), Mathf.Abs(p.y));
 				if(sp.x < 10.0f/Magic.PIXELS_TO_METERS && sp.y < 10.0f/Magic.PIXELS_TO_METERS)
 				{
-					if(Time.time - mTappedAt <= 0.5f)
+					if(Time.time - mTappedAt <= Magic.TAP_TIMEOUT)
 					{
 						mMouseGesture.AddGesture(Gesture.Type.DoubleTap);
 						mTappedAt = 0.0f;
 					}
-					else if(Time.time - mMouseGesture.StartTime <= 0.5f)
+					else if(Time.time - mMouseGesture.StartTime <= Magic.TAP_TIMEOUT)
 					{
 						mMouseGesture.AddGesture(Gesture.Type.Tap);
 						mTappedAt = Time.time;
@@ -251,12 +251,12 @@ public class InputManager
 				{
 					// Unlike the mouse path, a double tap keeps the time, so a quick third tap is
 					// also a double tap.
-					if(Time.time - mTappedAt <= 0.5f)
+					if(Time.time - mTappedAt <= Magic.TAP_TIMEOUT)
 					{
 						mFirstTouch.AddGesture(Gesture.Type.DoubleTap);
 						mTappedAt = Time.time;
 					}
-					else if(Time.time - mFirstTouch.StartTime <= 0.5f)
+					else if(Time.time - mFirstTouch.StartTime <= Magic.TAP_TIMEOUT)
 					{
 						mFirstTouch.AddGesture(Gesture.Type.Tap);
 						mTappedAt = Time.time;

@@ -13,7 +13,7 @@ public class PuzzleCreatorOptions {
 	/// <summary>
 	/// 350 pixels expressed in physics units.
 	/// </summary>
-	private float mCurrentTangramUnit = 350f/Magic.PIXELS_TO_METERS;
+	private float mCurrentTangramUnit = Magic.TangramGameplayUnit/Magic.PIXELS_TO_METERS;
 	private string mCollection = "WoodFourTans";
 	private PuzzleScene.PuzzleMode mMode = PuzzleScene.PuzzleMode.Normal;
 	

@@ -35,7 +35,7 @@ public class BlockMaster : SceneObject
     public override bool OnDrag(Vector2 currentPosition, Vector2 delta)
     {
         // We handle touch and slide logic here.
-        var h = false;
+        var handled = false;
 
         base.OnDrag(currentPosition, delta);
 
@@ -44,7 +44,7 @@ public class BlockMaster : SceneObject
         this.Three.OnDrag(currentPosition, delta);
 
         // Always false, so the drag is never reported as handled.
-        return h;
+        return handled;
     }
 
     public void SeedAll(string paradeKey)

@@ -167,20 +167,18 @@ using System;
 
 					timeSpan = ts - timeSpan;
 
-					// The flag names are crossed: second pads the minutes and minute pads the
-					// seconds.
-					bool minute = false;
-					bool second = false;
+					bool padSeconds = false;
+					bool padMinutes = false;
 
 					if (timeSpan.Minutes < 10) {
-						second = true;
+						padMinutes = true;
 					}
 
 					if (timeSpan.Seconds < 10) {
-						minute = true;
+						padSeconds = true;
 					}
 
-					NextFreeHint.text = mNextFreeHintBase + " " + timeSpan.Hours + ":" + ((second) ? "0":"") + timeSpan.Minutes + ":" + ((minute) ? "0":"") + timeSpan.Seconds;
+					NextFreeHint.text = mNextFreeHintBase + " " + timeSpan.Hours + ":" + ((padMinutes) ? "0":"") + timeSpan.Minutes + ":" + ((padSeconds) ? "0":"") + timeSpan.Seconds;
 				}
 				break;
 			case FreeHintState.NotReady:

@@ -230,24 +230,24 @@ public class GestureMaker
 					Vector2 a = mInputInstances[0].LastScreenPosition - mGestureMidpoint;
 					Vector2 b = mInputInstances[0].ScreenPosition - mGestureMidpoint;
 					float theta = Vector2.Angle(b, a);
-					float belt = direction * Mathf.Abs(theta);
+					float firstAngle = direction * Mathf.Abs(theta);
 
 					direction = GetDirection(mGestureMidpoint, mInputInstances[1].ScreenDelta, mInputInstances[1].ScreenPosition);
 					a = mInputInstances[1].LastScreenPosition - mGestureMidpoint;
 					b = mInputInstances[1].ScreenPosition - mGestureMidpoint;
 					theta = Vector2.Angle(b, a);
-					float truck = direction * Mathf.Abs(theta);
+					float secondAngle = direction * Mathf.Abs(theta);
 
 
 					// The finger whose angle around the pivot changed more decides the rotation
 					// for this frame.
-					if(Mathf.Abs(belt) > Mathf.Abs(truck))
+					if(Mathf.Abs(firstAngle) > Mathf.Abs(secondAngle))
 					{
-						ra = belt;
+						ra = firstAngle;
 					}
 					else
 					{
-						ra = truck;
+						ra = secondAngle;
 					}
 				}
 			}

@@ -10,8 +10,8 @@ public class HintRenderer : MonoBehaviour {
 	/// Builds a new mesh each call from the given vertices, UVs and triangles, then tints the
 	/// material.
 	/// </summary>
-	public void SetHintResources(Vector3[] verticii, Vector2[] uvs, int[] triangleList, Color color) {
-		mVertexList = verticii;
+	public void SetHintResources(Vector3[] vertices, Vector2[] uvs, int[] triangleList, Color color) {
+		mVertexList = vertices;
 		mTriangleList = triangleList;
 		mColor = color;
 		

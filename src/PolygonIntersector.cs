@@ -56,8 +56,8 @@ public class PolygonIntersector
     /// </summary>
     public static double intersectionArea(Vector2[] a1, Vector2[] a2)
     {
-        PolygonIntersector yolo = new PolygonIntersector();
-        return Mathf.Abs((float)yolo.inter(a1, a2));
+        PolygonIntersector intersector = new PolygonIntersector();
+        return Mathf.Abs((float)intersector.inter(a1, a2));
     }
     /// <summary>
     /// Widens bbox to cover the first c points. bbox must start inverted so the first point sets

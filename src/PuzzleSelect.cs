@@ -28,7 +28,7 @@ public class PuzzleSelect : SceneObject
     private List<PuzzleSelectIcon> mIcons = new List<PuzzleSelectIcon>();
     private List<HardCodedPuzzle> mSolvedPuzzles = new List<HardCodedPuzzle>();
     private List<HardCodedPuzzle> mUnsolvedPuzzles = new List<HardCodedPuzzle>();
-    private Vector3 goddamnitwtf;
+    private Vector3 mBasePosition;
     private float height, width;
     private tk2dCamera camera;
     private float xMaxPosition;
@@ -56,7 +56,7 @@ public class PuzzleSelect : SceneObject
     {
         // The base position is cached before the collider is resized and then written back, so the
         // spring's resting point and the icon parent both begin at the base icon's spot.
-        goddamnitwtf = BaseTransform.position;
+        mBasePosition = BaseTransform.position;
         iconParent = GameObject.Find("IconParentTransform").transform;
         mIconParentBasePosition = iconParent.localPosition;
 
@@ -70,8 +70,8 @@ public class PuzzleSelect : SceneObject
         mBoxCollider.size = new Vector2 (width, height);
         mBoxCollider.transform.position = new Vector3 (camera.ScreenExtents.xMin + width / 2, camera.ScreenExtents.yMin + height / 2, 1);
 
-        BaseTransform.position = goddamnitwtf;
-        mSpring.DesiredPosition = goddamnitwtf;
+        BaseTransform.position = mBasePosition;
+        mSpring.DesiredPosition = mBasePosition;
         iconParent.transform.position = BaseTransform.position;
     }
 

@@ -69,16 +69,16 @@ public class PuzzleSelectIcon : SceneObject
                 {
                     t = 5;
                 }
-                string asdf;
+                string secondsText;
                 if (seconds < 10)
                 {
-                    asdf = "0" + seconds.ToString();
+                    secondsText = "0" + seconds.ToString();
                 }
                 else
                 {
-                    asdf = seconds.ToString();
+                    secondsText = seconds.ToString();
                 }
-                CompletedTime.text = minutes + ":" + asdf;
+                CompletedTime.text = minutes + ":" + secondsText;
                 mBackIcon.color = new Color (1, 1, 1, 0.1f);
             }
         }

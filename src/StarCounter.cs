@@ -8,7 +8,7 @@ public class StarCounter : MonoBehaviour {
 	Spring mStarSpring = new Spring();
 	Vector3 mMainPosition = new Vector3(-1.21f, 2.488f, 1f);
 	Vector3 mLevelPosition = new Vector3(-1.21f, .5f, 1f);
-	Vector3 mBasePostion;
+	Vector3 mBasePosition;
 
 	public Vector3 OffPosition;
 
@@ -26,7 +26,7 @@ public class StarCounter : MonoBehaviour {
 	void Start () {
 
 		mBaseWorld = transform.position;
-		mBasePostion = transform.localPosition;
+		mBasePosition = transform.localPosition;
 
 		mStarSpring.DesiredPosition = OffPosition;
 

@@ -13,7 +13,7 @@ public class StoreScene : Scene{
 	public Transform[] ObjectRoots = new Transform[6];
 
 	private Spring mMenuSpring = new Spring();
-	private Vector3 mBasePostion = Vector3.zero;
+	private Vector3 mBasePosition = Vector3.zero;
 
 	/// <summary>
 	/// One spring per entry in ObjectRoots, matched by index, so both arrays must stay the same
@@ -51,7 +51,7 @@ public class StoreScene : Scene{
 
 		// Kept so losing focus can send the menu spring back here, while gaining focus aims it at
 		// the origin.
-		mBasePostion = StoreMenuRoot.position;
+		mBasePosition = StoreMenuRoot.position;
 
 		for(int i = 0; i < mMenuSprings.Length; i++){
 			// The scene position becomes the target before the item is dropped to y = -15, from
@@ -68,7 +68,7 @@ public class StoreScene : Scene{
 
 	public override void OnLoseFocus(){
 		base.OnLoseFocus ();
-		mMenuSpring.DesiredPosition = mBasePostion;
+		mMenuSpring.DesiredPosition = mBasePosition;
 	}
 
 	protected override void OnUpdate(){

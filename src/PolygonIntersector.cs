@@ -67,11 +67,11 @@ public class PolygonIntersector
     {
         while (c-- > 0)
         {
-            bbox.min.x = (float)Mathf.Min(bbox.min.x, points[c].x);
-            bbox.min.y = (float)Mathf.Min(bbox.min.y, points[c].y);
+            bbox.min.x = Mathf.Min(bbox.min.x, points[c].x);
+            bbox.min.y = Mathf.Min(bbox.min.y, points[c].y);
 
-            bbox.max.x = (float)Mathf.Max(bbox.max.x, points[c].x);
-            bbox.max.y = (float)Mathf.Max(bbox.max.y, points[c].y);
+            bbox.max.x = Mathf.Max(bbox.max.x, points[c].x);
+            bbox.max.y = Mathf.Max(bbox.max.y, points[c].y);
         }
     }
     /// <summary>
@@ -135,11 +135,11 @@ public class PolygonIntersector
         while (i-- > 0)
         {
             ix[i].rx = (ix[i].ip.x < ix[i + 1].ip.x) ?
-                 new Range((int)ix[i].ip.x, (int)ix[i + 1].ip.x) :
-                 new Range((int)ix[i + 1].ip.x, (int)ix[i].ip.x);
+                 new Range(ix[i].ip.x, ix[i + 1].ip.x) :
+                 new Range(ix[i + 1].ip.x, ix[i].ip.x);
             ix[i].ry = (ix[i].ip.y < ix[i + 1].ip.y) ?
-                 new Range((int)ix[i].ip.y, (int)ix[i + 1].ip.y) :
-                 new Range((int)ix[i + 1].ip.y, (int)ix[i].ip.y);
+                 new Range(ix[i].ip.y, ix[i + 1].ip.y) :
+                 new Range(ix[i + 1].ip.y, ix[i].ip.y);
             ix[i].inc = 0;
         }
     }
@@ -154,10 +154,10 @@ public class PolygonIntersector
         double r = a3 / (a3 + a4);
         cntrib((int)(a.ip.x + p * (b.ip.x - a.ip.x)),
                 (int)(a.ip.y + p * (b.ip.y - a.ip.y)),
-         (int)(b.ip.x), (int)(b.ip.y), 1);
+         b.ip.x, b.ip.y, 1);
 
-        cntrib((int)(d.ip.x),
-         (int)(d.ip.y),
+        cntrib(d.ip.x,
+         d.ip.y,
          (int)(c.ip.x + r * (d.ip.x - c.ip.x)),
          (int)(c.ip.y + r * (d.ip.y - c.ip.y)), 1);
 
@@ -188,8 +188,8 @@ public class PolygonIntersector
         {
             if (k != 0)
             {
-                cntrib((int)P[i].ip.x, (int)P[i].ip.y,
-                    (int)P[i + 1].ip.x, (int)P[i + 1].ip.y, k);
+                cntrib(P[i].ip.x, P[i].ip.y,
+                    P[i + 1].ip.x, P[i + 1].ip.y, k);
             }
             k += P[i].inc; /* P[cP].inc==0, by fit() construction */
         }

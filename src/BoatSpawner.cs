@@ -57,7 +57,7 @@ public class BoatSpawner : MonoBehaviour
         foreach (tk2dSprite sprite in mCurrentBoats)
         {
             sprite.transform.position = new Vector3(sprite.transform.position.x - (float)step,
-                                                    waveOne.transform.position.y + (float)sprite.GetBounds().extents.y,
+                                                    waveOne.transform.position.y + sprite.GetBounds().extents.y,
                                                         baseSprite.transform.position.z);
 
             // Only the last boat that has left the screen is removed in each step. Others wait for
@@ -131,7 +131,7 @@ public class BoatSpawner : MonoBehaviour
             Vector3 vector = new Vector3(cameraWidth + nextB.GetBounds().extents.x, 768, baseSprite.transform.position.z);
 
             
-            vector.y = waveOne.transform.position.y + (float)nextB.GetBounds().extents.y;
+            vector.y = waveOne.transform.position.y + nextB.GetBounds().extents.y;
             nextB.transform.position = vector;
             // Counter and gap are in world units. For example, a boat 3 wide with a 1 gap spawns
             // the next one after 4 units of travel.

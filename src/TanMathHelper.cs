@@ -65,7 +65,7 @@ public class TanMathHelper
             Mathf.Abs(objectSpaceTanPrimaryVerts[(int)TanType.LargeTriangle][0].x),
             Mathf.Abs(objectSpaceTanPrimaryVerts[(int)TanType.MediumTriangle][0].x), 
             Mathf.Abs(objectSpaceTanPrimaryVerts[(int)TanType.SmallTriangle][0].x),
-            Mathf.Sqrt((float)2) / 8f,  
+            Mathf.Sqrt(2f) / 8f,  
             0.5f / 4f
         };
     }
@@ -203,8 +203,8 @@ public class TanMathHelper
     /// </summary>
     static Vector2[] mediumTriangle = {   
                                                  new Vector2(0, 0),
-                                                 new Vector2((float)Mathf.Sqrt((float)2)/4,(float)Mathf.Sqrt((float)2)/ 4),
-                                                 new Vector2(0,(float)Mathf.Sqrt((float)2)/2)
+                                                 new Vector2(Mathf.Sqrt(2f)/4,Mathf.Sqrt(2f)/ 4),
+                                                 new Vector2(0,Mathf.Sqrt(2f)/2)
                                        };
 
     static Vector2[] smallTriangle =  {
@@ -235,7 +235,7 @@ public class TanMathHelper
     /// Each origin is the centroid of its shape. For a triangle it is the mean of the three
     /// vertices: for the large one ((0 + 0.5 + 0)/3, (0 + 0.5 + 1)/3) = (1/6, 0.5).
     /// </summary>
-    static Vector2 mediumTriangleOrigin = new Vector2((float)Mathf.Sqrt((float)2)/12, (float)Mathf.Sqrt((float)2)/4);
+    static Vector2 mediumTriangleOrigin = new Vector2(Mathf.Sqrt(2f)/12, Mathf.Sqrt(2f)/4);
     static Vector2 smallTriangleOrigin = new Vector2(1.0f/12, 0.25f);
     static Vector2 squareOrigin = new Vector2(0.25f, 0.25f);
     /// <summary>
@@ -259,9 +259,9 @@ public class TanMathHelper
                                       };
     static Vector2[] mediumTriangleSubTriVerts = {   
                                                  new Vector2(0, 0),
-                                                 new Vector2((float)Mathf.Sqrt((float)2)/4,(float)Mathf.Sqrt((float)2)/ 4),
-                                                 new Vector2(0,(float)Mathf.Sqrt((float)2)/ 4),
-                                                 new Vector2(0,(float)Mathf.Sqrt((float)2)/2)
+                                                 new Vector2(Mathf.Sqrt(2f)/4,Mathf.Sqrt(2f)/ 4),
+                                                 new Vector2(0,Mathf.Sqrt(2f)/ 4),
+                                                 new Vector2(0,Mathf.Sqrt(2f)/2)
                                        };
     static Vector2[] smallTriangleSubTriVerts = {
                                                  new Vector2(0.0f,0.0f),

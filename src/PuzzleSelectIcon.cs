@@ -94,9 +94,7 @@ public class PuzzleSelectIcon : SceneObject
             // The chosen puzzle and stored color are handed to the creator options before the
             // scene push, so the new scene can read them.
             PuzzleCreatorOptions.Instance.SetOptions(Drawer.Puzzle, PlayerPrefs.GetString("TanColor"), PuzzleScene.PuzzleMode.Normal);
-            SceneManager sceneManager = SceneManager.Instance;
-
-            sceneManager.PushSceneByName("Puzzle", false);
+            SceneManager.Instance.PushSceneByName("Puzzle", false);
 
             mPushed = true;
 

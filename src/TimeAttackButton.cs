@@ -92,8 +92,7 @@ public class TimeAttackButton : SceneObject {
 		// The tan colour comes from the "TanColor" player preference as saved elsewhere.
 		PuzzleCreatorOptions.Instance.SetOptions(TimeAttackSorter.TheSorter.GetNextPuzzle(mode), PlayerPrefs.GetString("TanColor"), mode );		
 		
-		SceneManager theScene = SceneManager.Instance;
-		theScene.PushSceneByName("Puzzle",false);
+		SceneManager.Instance.PushSceneByName("Puzzle",false);
 		MasterAudio.TriggerPlaylistClip("timeAttackLoop");
 		
 		return true;

@@ -141,7 +141,7 @@ public class TanManipulator : SceneObject
 
         if (mActiveTan != null)
         {
-            mCircleSpring.DesiredPosition = new Vector3(mActiveTan.Centroid.position.x, mActiveTan.Centroid.position.y, 12);
+            mCircleSpring.DesiredPosition = new Vector3(mActiveTan.Centroid.position.x, mActiveTan.Centroid.position.y, Magic.TAN_MANIPULATOR_Z);
 
             // On first selection, the ring snaps to the piece and fades in to its resting alphas
             // over one second.
@@ -152,7 +152,7 @@ public class TanManipulator : SceneObject
 
                 mArrowOneColorLerp.LerpColorTo (new Color (1, 1, 1, mMinArrowAlpha), 1f);
                 mArrowTwoColorLerp.LerpColorTo (new Color (1, 1, 1, mMinArrowAlpha), 1f);
-                transform.position = new Vector3 (mActiveTan.transform.position.x, mActiveTan.transform.position.y, 12);
+                transform.position = new Vector3 (mActiveTan.transform.position.x, mActiveTan.transform.position.y, Magic.TAN_MANIPULATOR_Z);
                 mFirstCircle = false;
             }
             else
@@ -160,7 +160,7 @@ public class TanManipulator : SceneObject
                 // The spring step is overwritten at once, so the ring follows the centroid
                 // exactly.
                 transform.position = mCircleSpring.GetNextPosition(transform.position);
-                transform.position = new Vector3 (mActiveTan.Centroid.position.x, mActiveTan.Centroid.position.y, 12);
+                transform.position = new Vector3 (mActiveTan.Centroid.position.x, mActiveTan.Centroid.position.y, Magic.TAN_MANIPULATOR_Z);
             }
         }
 

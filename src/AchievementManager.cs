@@ -43,8 +43,8 @@ public class AchievementManager {
 
         int starCount = 0;
         starCount = SaveManager.TheSave.GetStarCount();
-        var threshold_silver = TimeAttackSorter.TheSorter.silverObtained;
-        var threshold_gold = TimeAttackSorter.TheSorter.goldObtained;
+        var silverObtained = TimeAttackSorter.TheSorter.silverObtained;
+        var goldObtained = TimeAttackSorter.TheSorter.goldObtained;
         if (starCount >= 1) {
             Social.ReportProgress(OceanAchievement, 100.0f, (bool success) => {
             });
@@ -101,7 +101,7 @@ public class AchievementManager {
         }
 
         // Any single silver or gold time-attack result earns this achievement.
-        if (threshold_silver >= 1 || threshold_gold >= 1) {
+        if (silverObtained >= 1 || goldObtained >= 1) {
             Social.ReportProgress(AchillesAchievement, 100.0f, (bool success) => {
 
             });
@@ -109,13 +109,13 @@ public class AchievementManager {
 
         // Silver and gold are each compared on their own against 150, never summed; 100 silver
         // plus 60 gold does not count.
-        if (threshold_silver >= 150 || threshold_gold >= 150) {
+        if (silverObtained >= 150 || goldObtained >= 150) {
             Social.ReportProgress(RabbitAchievement, 100.0f, (bool success) => {
 
             });
         }
 		
-		if (threshold_gold >= 150) {
+		if (goldObtained >= 150) {
 			Social.ReportProgress(TortoiseAchievement, 100.0f, (bool success) => {
 
             });
@@ -174,21 +174,21 @@ public class AchievementManager {
     /// </summary>
     public void CheckTimeAttackAchievement() {
 
-        var threshold_silver = TimeAttackSorter.TheSorter.silverObtained;
-        var threshold_gold = TimeAttackSorter.TheSorter.goldObtained;
-        if (threshold_silver >= 1 || threshold_gold >= 1) {
+        var silverObtained = TimeAttackSorter.TheSorter.silverObtained;
+        var goldObtained = TimeAttackSorter.TheSorter.goldObtained;
+        if (silverObtained >= 1 || goldObtained >= 1) {
             Social.ReportProgress(AchillesAchievement, 100.0f, (bool success) => {
 
             });
         }
 
-        if (threshold_silver >= 150 || threshold_gold >= 150) {
+        if (silverObtained >= 150 || goldObtained >= 150) {
             Social.ReportProgress(RabbitAchievement, 100.0f, (bool success) => {
 
             });
         }
 		
-        if (threshold_gold >= 150) {
+        if (goldObtained >= 150) {
             Social.ReportProgress(TortoiseAchievement, 100.0f, (bool success) => {
 
             });

@@ -45,7 +45,7 @@ public class Camel001 : HardCodedPuzzle {
         new UnityEngine.Vector2(360f, 360f),     //28
 
         new UnityEngine.Vector2(130f, 130f),     //37 Mitte Augen
-        new UnityEngine.Vector2(180f, 180f),    //38 Mitte KÃ¶rper
+        new UnityEngine.Vector2(180f, 180f),    //38 Mitte Körper
 
         };
 
